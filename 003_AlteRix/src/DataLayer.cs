@@ -1,5 +1,4 @@
 using System;
-using CryptoTools;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
@@ -284,6 +283,8 @@ namespace AlteRix
         }
     }
     #endregion
+
+    public enum LogType { ERROR, WARNING, INFO }
 
     /// <summary>
     /// This class is used for logging errors, warnings and information messages to the event log.

@@ -4,7 +4,7 @@ namespace AlteRix
 {
     public class EncryptFile
     {
-        Seldelix.CryptoTools.Cryptographer crypto = new Seldelix.CryptoTools.Cryptographer();
+        FileEncryption.Encryption crypto = new FileEncryption.Encryption();
 
         private int  hTypeStartPos = 0;
         private static int hTypeLength = 1;

@@ -5,7 +5,7 @@ using System.Collections;
 using System.IO;
 using System.Xml.Serialization;
 
-using AlteRix.Entities;
+using AlteRix;
 
 
 namespace AlteRix
@@ -34,11 +34,11 @@ namespace AlteRix
         public MemoryStream getPayRollXMLData(int hID, int theFileSerialNo, DateTime pDate, string pDescription)
         {
             // Getting Header (from the DB) & making it a HeaderLine object
-            Entities.PAYROLLHEADER iHeader = mHeader.getHeaderPayrollByID(hID);
+            PAYROLLHEADER iHeader = mHeader.getHeaderPayrollByID(hID);
             HeaderLine hLine = headerLine(iHeader, theFileSerialNo, pDate, pDescription);
 
             // Getting Details (Lines) (from the DB) & making them DetailLine objects
-            IEnumerable<Entities.PAYROLLDETAIL> innerColl = mDetail.getPayrollDetails(hID);
+            IEnumerable<PAYROLLDETAIL> innerColl = mDetail.getPayrollDetails(hID);
             // Passes the contract type name down so each DetailLine knows whether the batch is
             // salary or supplier.
             List<DetailLine> dlInnerColl = detailLineList(innerColl, iHeader.CONTRACT.CONTRACTTYPE.NAME);
@@ -58,13 +58,13 @@ namespace AlteRix
         /// Overload for payroll headers; the payment overload below builds the same HeaderLine from
         /// a PAYMENTHEADER.
         /// </summary>
-        private HeaderLine headerLine(Entities.PAYROLLHEADER pHeader, int theFileSerialNo, DateTime pDate, string pDescription)
+        private HeaderLine headerLine(PAYROLLHEADER pHeader, int theFileSerialNo, DateTime pDate, string pDescription)
         {
             HeaderLine headerLine = new HeaderLine(pHeader, theFileSerialNo, pDate, pDescription);
             return headerLine;
         }
 
-        private List<DetailLine> detailLineList(IEnumerable<Entities.PAYROLLDETAIL> pDetails, string ContractType)
+        private List<DetailLine> detailLineList(IEnumerable<PAYROLLDETAIL> pDetails, string ContractType)
         {
             List<DetailLine> detailsList = new List<DetailLine>();  // Making a new List of Details
             // One variable is reused for each new DetailLine; each loop pass adds a new object, so
@@ -89,11 +89,11 @@ namespace AlteRix
         public MemoryStream getPaymentXMLData(int hID, int theFileSerialNo, DateTime pDate, string pDescription)
         {
             // Getting Header (from the DB) & making it a HeaderLine object
-            Entities.PAYMENTHEADER iHeader = mHeader.getHeaderPaymentByID(hID);
+            PAYMENTHEADER iHeader = mHeader.getHeaderPaymentByID(hID);
             HeaderLine hLine = headerLine(iHeader, theFileSerialNo, pDate, pDescription);
 
             // Getting Details (Lines) (from the DB) & making them DetailLine objects
-            IEnumerable<Entities.PAYMENTDETAIL> innerColl = mDetail.getPaymentDetails(hID);
+            IEnumerable<PAYMENTDETAIL> innerColl = mDetail.getPaymentDetails(hID);
             List<DetailLine> dlInnerColl = detailLineList(innerColl, iHeader.CONTRACT.CONTRACTTYPE.NAME);
 
             // Enveloping all the above data inside one MemoryStream
@@ -106,13 +106,13 @@ namespace AlteRix
             return xmlStream;
         }
 
-        private HeaderLine headerLine(Entities.PAYMENTHEADER pHeader, int theFileSerialNo, DateTime pDate, string pDescription)
+        private HeaderLine headerLine(PAYMENTHEADER pHeader, int theFileSerialNo, DateTime pDate, string pDescription)
         {
             HeaderLine headerLine = new HeaderLine(pHeader, theFileSerialNo, pDate, pDescription);
             return headerLine;
         }
 
-        private List<DetailLine> detailLineList(IEnumerable<Entities.PAYMENTDETAIL> pDetails, string ContractType)
+        private List<DetailLine> detailLineList(IEnumerable<PAYMENTDETAIL> pDetails, string ContractType)
         {
             List<DetailLine> detailsList = new List<DetailLine>();  // Making a new List of Details
             DetailLine transienDetailLine;

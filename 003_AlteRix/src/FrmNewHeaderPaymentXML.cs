@@ -1082,7 +1082,7 @@ namespace AlteRix
             // 
             // paymentHeaderBindingSource
             // 
-            this.paymentHeaderBindingSource.DataSource = typeof(AlteRix.DataLayer.PAYMENTHEADER);
+            this.paymentHeaderBindingSource.DataSource = typeof(AlteRix.PAYMENTHEADER);
             // 
             // pHeaderTableLayoutPanel
             // 

@@ -303,7 +303,7 @@ namespace AlteRix
             // 
             // suppliersByCategoryBSource
             // 
-            this.suppliersByCategoryBSource.DataSource = typeof(AlteRix.DataLayer.SUPPLIER);
+            this.suppliersByCategoryBSource.DataSource = typeof(AlteRix.SUPPLIER);
             // 
             // addSelectedSuppliersBtn
             // 

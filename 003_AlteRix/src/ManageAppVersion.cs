@@ -15,9 +15,9 @@ namespace AlteRix
 
         #endregion
 
-        public Entities.APPVERSION getManageAppVersion()
+        public APPVERSION getManageAppVersion()
         {
-            IEnumerable<Entities.APPVERSION> results =
+            IEnumerable<APPVERSION> results =
             from ap in db.APPVERSIONs
             orderby ap.ID
             descending

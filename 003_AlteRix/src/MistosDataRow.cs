@@ -111,7 +111,7 @@ namespace AlteRix
             set 
             { 
                                         
-                if (value == null || value.Length == 0 || !Utils.IsValidPiraeusBankAccount(value))
+                if (value == null || value.Length == 0 || !Utils.IsValidQualaroBankAccount(value))
                 {
                     IsValid = false;
                     return;

@@ -19,6 +19,9 @@ namespace AlteRix
 
         private static String _wUser = "";
         public static String appName = Application.ProductName;
+        // IDs of the seeded CONTRACTTYPE rows: payroll ("M") and payment ("P") contracts.
+        public const int CONTRACTTYPEFOREMPLOYEES = 1;
+        public const int CONTRACTTYPEFORSUPPLIERS = 2;
         private static string _ContractTypeM = "M";
         private static string _ContractTypeP = "P";
         private static string _StatusComplete = "C";
@@ -618,7 +621,7 @@ namespace AlteRix
         /// </summary>
         /// <param name="resName">Resource key</param>
         /// <returns>Message value</returns>
-        public static String GetResourceValue(String resName, String[] msgParams)
+        public static String GetResourceValue(String resName, params String[] msgParams)
         {
             ResourceManager rm = new ResourceManager("AlteRix.MyRes-" + culture.ToString(), Assembly.GetExecutingAssembly());
             // An array's ToString gives its type name, not its values, so the fallback shows
