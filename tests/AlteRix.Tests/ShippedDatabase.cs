@@ -1,0 +1,29 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace AlteRix.Tests
+{
+    /// <summary>
+    /// Tests that open the database share the DatabaseFilePath setting, so they run one at a time.
+    /// </summary>
+    [CollectionDefinition("Database", DisableParallelization = true)]
+    public class DatabaseCollection
+    {
+    }
+
+    public static class ShippedDatabase
+    {
+        /// <summary>
+        /// Points the program at a fresh copy of the database the build ships (AlteRix.mdb beside
+        /// the test assembly) and returns the copy's path.
+        /// </summary>
+        public static string FreshCopy()
+        {
+            string copy = Path.Combine(Path.GetTempPath(), "AlteRix-" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AlteRix.mdb"), copy);
+            Properties.Settings.Default["DatabaseFilePath"] = copy;
+            return copy;
+        }
+    }
+}
