@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Reflection;
 using System.IO;
 using Xunit;
 
@@ -16,13 +18,16 @@ namespace AlteRix.Tests
     {
         /// <summary>
         /// Points the program at a fresh copy of the database the build ships (AlteRix.mdb beside
-        /// the test assembly) and returns the copy's path.
+        /// the test assembly), as at a new start of the program, and returns the copy's path.
         /// </summary>
         public static string FreshCopy()
         {
             string copy = Path.Combine(Path.GetTempPath(), "AlteRix-" + Guid.NewGuid().ToString("N") + ".mdb");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AlteRix.mdb"), copy);
             Properties.Settings.Default["DatabaseFilePath"] = copy;
+            // The program upgrades once per start; UpgradeDB's static list of versions, bound to
+            // the database of an earlier copy, starts empty again.
+            ((IList)typeof(UpgradeDB).GetField("VersionList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
             return copy;
         }
     }
