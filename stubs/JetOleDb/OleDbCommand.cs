@@ -243,7 +243,7 @@ namespace System.Data.OleDb
         private static OleDbException JetError(SqliteException e)
         {
             Match table = NoSuchTable.Match(e.Message);
-            string message = table.Success ? TableNotFound(table.Groups[1].Value) : e.Message.Replace("SQLite error\n", "");
+            string message = table.Success ? TableNotFound(table.Groups[1].Value) : Regex.Replace(e.Message, @"^SQLite error\s+", "");
             return new OleDbException(message, e);
         }
 

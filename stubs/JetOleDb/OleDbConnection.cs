@@ -61,6 +61,7 @@ namespace System.Data.OleDb
             {
                 throw new InvalidOperationException("The connection was not closed. The connection's current state is open.");
             }
+            // The program joins paths with backslashes; SQLite opens the file by the system's own.
             string file = DataSource.Replace('\\', Path.DirectorySeparatorChar);
             if (!File.Exists(file))
             {
