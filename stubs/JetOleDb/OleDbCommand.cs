@@ -1,6 +1,6 @@
 // Stand-in for the Jet OLE DB provider (System.Data.OleDb) over SQLite: the command. It takes
 // Jet SQL as the program sends it and hands SQLite its equivalent: "?" markers bound in the
-// order of the parameters, SELECT @@IDENTITY, Jet's DDL (COUNTER, DEFAULT Date(), ALTER TABLE
+// order of the parameters, SELECT @@IDENTITY, SELECT TOP n, Jet's DDL (COUNTER, DEFAULT Date(), ALTER TABLE
 // ... ADD/DROP CONSTRAINT), dates as Jet keeps them, and Jet's wording of a missing table.
 using System.Data.Common;
 using System.Globalization;
@@ -156,6 +156,12 @@ namespace System.Data.OleDb
             text = Regex.Replace(text, @"@@IDENTITY", "last_insert_rowid()", RegexOptions.IgnoreCase);
             text = Regex.Replace(text, @"\bCOUNTER(\s+CONSTRAINT\s+\w+)?\s+PRIMARY\s+KEY", "INTEGER$1 PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
             text = Regex.Replace(text, @"\bDEFAULT\s+Date\(\)", "DEFAULT (datetime('now', 'localtime', 'start of day'))", RegexOptions.IgnoreCase);
+            // Jet takes a query's TOP n (First, Take); SQLite takes LIMIT n at the end.
+            Match top = Regex.Match(text, @"^\s*SELECT\s+TOP\s*\(?(\d+)\)?", RegexOptions.IgnoreCase);
+            if (top.Success)
+            {
+                text = "SELECT" + text.Substring(top.Length) + " LIMIT " + top.Groups[1].Value;
+            }
             inner.CommandText = text;
 
             for (int i = 0; i < parameters.Count; i++)
