@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using AlteRix;
-using AlteRix.Client;
 
 namespace AlteRix
 {
