@@ -150,8 +150,7 @@ namespace AlteRix
 			this.tlpExtractFileData.Controls.Add(this.extractFileBtn, 4, 10);
 			this.tlpExtractFileData.Controls.Add(this.PrintCheck, 2, 10);
 			this.tlpExtractFileData.Controls.Add(this.PrintLbl, 1, 10);
-			this.tlpExtractFileData.Controls.Add(this.passPhraseTxt, 4, 11);
-			this.tlpExtractFileData.Controls.Add(this.decryptionKeyTxt, 2, 9);
+			this.tlpExtractFileData.Controls.Add(this.passPhraseTxt, 2, 9);
 			this.tlpExtractFileData.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tlpExtractFileData.Font = new System.Drawing.Font("Verdana", 8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 161);
 			this.tlpExtractFileData.Location = new System.Drawing.Point(0, 0);
@@ -410,8 +409,6 @@ namespace AlteRix
 			this.passPhraseTxt.Size = new System.Drawing.Size(322, 20);
 			this.passPhraseTxt.TabIndex = 2;
 			this.passPhraseTxt.UseSystemPasswordChar = true;
-			this.passPhraseTxt.Visible = false;
-			this.passPhraseTxt.Validating += new System.ComponentModel.CancelEventHandler(this.decryptionKeyTxt_Validating);
 			this.decryptionKeyTxt.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.decryptionKeyTxt.Location = new System.Drawing.Point(180, 216);
 			this.decryptionKeyTxt.MaxLength = 4;
@@ -508,7 +505,7 @@ namespace AlteRix
 					this.payrollDescLbl.Text = Utils.GetResourceValue("paymentDescLbl");
 				}
 
-				this.decryptionkeyLbl.Text = Utils.GetResourceValue(this.decryptionkeyLbl.Name.ToString());
+				this.decryptionkeyLbl.Text = Utils.GetResourceValue("PrivateKeyPassPhraseLbl");
 				this.formatDateLbl.Text = Utils.GetResourceValue(this.formatDateLbl.Name.ToString());
 				this.PrintLbl.Text = Utils.GetResourceValue(this.PrintLbl.Name.ToString());
 				this.totalAmountTxt.Text = Utils.FormatThousandByCulture(this.totalAmount);
@@ -596,7 +593,7 @@ namespace AlteRix
 						}
 
 						formatXMLData = null;
-						bool written = this.EncryptAndWrite(xmlDoc, key, valueDate, filePath);
+						bool written = this.EncryptAndSignFile(filePath, xmlDoc.ToArray(), fileName);
 						if (written)
 						{
 							this.SaveFormData();

@@ -22,8 +22,8 @@ namespace AlteRix
 
         #region Constructor
         /// <summary>
-        /// Reads the first encryption key of the public key file and the first signing key of the
-        /// secret key file. A pass phrase that does not open the secret key raises
+        /// Reads the encryption key of the public key file and the first signing key of the secret
+        /// key file. A pass phrase that does not open the secret key raises
         /// ArgumentException with the localized WrongPassPhrase message.
         /// </summary>
         public PgpEncryptionKeys(string publicKeyPath, string privateKeyPath, string passPhrase)
@@ -40,9 +40,11 @@ namespace AlteRix
             using (Stream keyIn = File.OpenRead(publicKeyPath))
             {
                 PgpPublicKeyRingBundle bundle = new PgpPublicKeyRingBundle(PgpUtilities.GetDecoderStream(keyIn));
+                // An encryption subkey goes before the master key, which usually only signs.
                 PgpPublicKey key = (from ring in bundle.GetKeyRings()
                                     from k in ring.GetPublicKeys()
                                     where k.IsEncryptionKey
+                                    orderby k.IsMasterKey
                                     select k).FirstOrDefault();
                 if (key == null)
                 {
