@@ -417,8 +417,11 @@ namespace AlteRix
         private string DisplayCurrentDirectory(string directory)
         {
             // Strips the file name and keeps its folder; for example, "C:\Data\x.db" gives
-            // "C:\Data". A path with no backslash makes LastIndexOf return -1, and Substring then
-            // throws ArgumentOutOfRangeException.
+            // "C:\Data". A bare file name (no folder chosen yet) lies in the working directory.
+            if (directory.LastIndexOf("\\") < 0)
+            {
+                return Environment.CurrentDirectory;
+            }
             return directory.Substring(0, directory.LastIndexOf("\\"));
         }
 
