@@ -17,8 +17,8 @@ namespace AlteRix.Tests
     public class XmlExportTests
     {
         private static readonly XNamespace Pain = "urn:iso:std:iso:20022:tech:xsd:pain.001.001.03";
-        private const string Iban1 = "GR1601101250000000012300695";
-        private const string Iban2 = "GR9608100010000001234567890";
+        private const string Iban1 = "GR1101700030000000055555555";
+        private const string Iban2 = "GR1601700010000000012345678";
 
         [Fact]
         public void PayrollBatchExportDecryptsWithTheBankKeyToASignedPain001OfTheBatch()
