@@ -23,12 +23,12 @@ namespace AlteRix
             // The whole day of the value date matches, whatever its time of day.
             DateTime dayStart = payDate.Date;
             DateTime dayEnd = dayStart.AddDays(1);
-            var fs = from f in db.FILESERIALNOs
-                     where f.CONTRACTID == contractID && f.INSERTEDDATE >= dayStart && f.INSERTEDDATE < dayEnd
-                     orderby f.SERIALNO descending
-                     select f;
+            IQueryable<FILESERIALNO> fs = from f in db.FILESERIALNOs
+                                          where f.CONTRACTID == contractID && f.INSERTEDDATE >= dayStart && f.INSERTEDDATE < dayEnd
+                                          orderby f.SERIALNO descending
+                                          select f;
             // Null when no file was written yet for this contract and date.
-            return fs.FirstOrDefault();
+            return Utils.SyntaxHelper(db, fs, contractID, dayStart, dayEnd).FirstOrDefault();
         }
         public IEnumerable<FILESERIALNO> getAllFileSerialNoByContract(int contractID)
         {
