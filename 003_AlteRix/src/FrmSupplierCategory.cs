@@ -423,12 +423,15 @@ namespace AlteRix
             this.dataGrid.BackgroundColor = Color.FromArgb(212, 208, 200);
             headerStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             headerStyle.BackColor = Color.FromArgb(229, 173, 78);
+            headerStyle.Font = new Font("Verdana", 8F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(161)));
             headerStyle.ForeColor = Color.FromArgb(115, 69, 23);
             this.dataGrid.ColumnHeadersDefaultCellStyle = headerStyle;
             this.dataGrid.ColumnHeadersHeight = 25;
             this.dataGrid.Columns.AddRange(new DataGridViewColumn[] { dbID, CategoryName, Active });
             this.tlpSupplierCategory.SetColumnSpan(this.dataGrid, 3);
             this.dataGrid.DataSource = this.supplierCategoryBindingSource;
+            cellStyle.BackColor = SystemColors.Window;
+            cellStyle.Font = new Font("Verdana", 8F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(161)));
             cellStyle.ForeColor = Color.FromArgb(115, 69, 23);
             cellStyle.SelectionBackColor = Color.FromArgb(236, 233, 216);
             cellStyle.SelectionForeColor = SystemColors.ControlText;

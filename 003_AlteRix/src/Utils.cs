@@ -197,6 +197,21 @@ namespace AlteRix
             f.StartPosition = FormStartPosition.CenterParent;
             f.ControlBox    = false;
             f.WindowState   = FormWindowState.Maximized;
+            // Under Mono a bound combo or list box of a child form that the MDI parent opens never
+            // hears of its binding context, so its list stays empty until it is handed one.
+            BindListControls(f.Controls, f.BindingContext);
+        }
+
+        private static void BindListControls(Control.ControlCollection controls, BindingContext bindingContext)
+        {
+            foreach (Control c in controls)
+            {
+                if ((c is ListControl) && (((ListControl)c).DataSource != null))
+                {
+                    c.BindingContext = bindingContext;
+                }
+                BindListControls(c.Controls, bindingContext);
+            }
         }
 
         public static bool isOnlyAccountDigits(String Account)
