@@ -112,6 +112,7 @@ namespace AlteRix
             int contractID = ((ContractObject)contractsBindingSource[contractIndex]).ID;
             oEmployees = new ManageEmployees();
             employeeBindingSource.DataSource = oEmployees.getAllEmployeesByContract(contractID);
+            ShowTicks();
 
             bindingNavigatorAddNewItem.Enabled = (contractID > 0);
             toolStripButtonRemoveEmployee.Enabled = (contractID > 0);
@@ -159,6 +160,7 @@ namespace AlteRix
             if (Validate())
             {
                 employeeBindingSource.AddNew();
+                ShowTicks();
                 dataGrid.CurrentCell = dataGrid["FullName", dataGrid.RowCount - 1];
             }
         }
@@ -234,17 +236,47 @@ namespace AlteRix
             }
         }
 
+        private void dataGrid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            // Only the user's typing or ticking makes a cell dirty; binding the rows does not.
+            if (hasFormLoad && !changeLocale && dataGrid.IsCurrentCellDirty)
+            {
+                // Edited cells turn orange until the next save or cancel binds fresh rows.
+                dataGrid.CurrentCell.Style.BackColor = Color.DarkOrange;
+                dataGrid.CurrentCell.Style.SelectionBackColor = Color.DarkOrange;
+                EnableButtons();
+            }
+        }
+
+        private void dataGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            ShowTicks();
+        }
+
+        /// <summary>
+        /// The tick columns are not bound, because the grid ticks only for true and false: each
+        /// shows whether its 1-or-0 field is 1.
+        /// </summary>
+        private void ShowTicks()
+        {
+            for (int i = 0; i < dataGrid.RowCount; i++)
+            {
+                EMPLOYEE empl = (EMPLOYEE)dataGrid.Rows[i].DataBoundItem;
+                dataGrid.Rows[i].Cells["Active"].Value = (empl.ACTIVE == 1);
+            }
+        }
+
         private void dataGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (hasFormLoad && !changeLocale)
+            if (e.RowIndex < 0)
             {
-                if (e.RowIndex >= 0)
-                {
-                    // Edited cells turn orange until the next save or cancel binds fresh rows.
-                    dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Color.DarkOrange;
-                    dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.SelectionBackColor = Color.DarkOrange;
-                }
-                EnableButtons();
+                return;
+            }
+            // A changed tick goes back to its field as 1 or 0.
+            EMPLOYEE empl = (EMPLOYEE)dataGrid.Rows[e.RowIndex].DataBoundItem;
+            if (dataGrid.Columns[e.ColumnIndex].Name == "Active")
+            {
+                empl.ACTIVE = ((bool)dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) ? 1 : 0;
             }
         }
 
@@ -542,12 +574,9 @@ namespace AlteRix
             // Active
             // 
             this.Active.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.Active.DataPropertyName = "ACTIVE";
-            this.Active.FalseValue = 0;
             this.Active.FillWeight = 10F;
             this.Active.HeaderText = "ACTIVE";
             this.Active.Name = "Active";
-            this.Active.TrueValue = 1;
             // 
             // dataGrid
             // 
@@ -580,6 +609,8 @@ namespace AlteRix
             this.dataGrid.RowHeadersWidth = 25;
             this.dataGrid.TabIndex = 4;
             this.dataGrid.CellValueChanged += new DataGridViewCellEventHandler(this.dataGrid_CellValueChanged);
+            this.dataGrid.CurrentCellDirtyStateChanged += new EventHandler(this.dataGrid_CurrentCellDirtyStateChanged);
+            this.dataGrid.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dataGrid_DataBindingComplete);
             this.dataGrid.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGrid_CellValidating);
             this.dataGrid.DataError += new DataGridViewDataErrorEventHandler(this.dataGrid_DataError);
             // 

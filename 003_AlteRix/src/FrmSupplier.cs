@@ -121,6 +121,7 @@ namespace AlteRix
             int contractID = ((ContractObject)contractsBindingSource[contractIndex]).ID;
             oSuppliers = new ManageSuppliers();
             supplierBindingSource.DataSource = oSuppliers.getAllSuppliersByContract(contractID);
+            ShowTicks();
 
             bindingNavigatorAddNewItem.Enabled = (contractID > 0);
             toolStripButtonRemoveSupplier.Enabled = (contractID > 0);
@@ -168,6 +169,7 @@ namespace AlteRix
             if (Validate())
             {
                 supplierBindingSource.AddNew();
+                ShowTicks();
                 dataGrid.CurrentCell = dataGrid["FullName", dataGrid.RowCount - 1];
             }
         }
@@ -243,17 +245,47 @@ namespace AlteRix
             }
         }
 
+        private void dataGrid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            // Only the user's typing or ticking makes a cell dirty; binding the rows does not.
+            if (hasFormLoad && !changeLocale && dataGrid.IsCurrentCellDirty)
+            {
+                // Edited cells turn orange until the next save or cancel binds fresh rows.
+                dataGrid.CurrentCell.Style.BackColor = Color.DarkOrange;
+                dataGrid.CurrentCell.Style.SelectionBackColor = Color.DarkOrange;
+                EnableButtons();
+            }
+        }
+
+        private void dataGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            ShowTicks();
+        }
+
+        /// <summary>
+        /// The tick columns are not bound, because the grid ticks only for true and false: each
+        /// shows whether its 1-or-0 field is 1.
+        /// </summary>
+        private void ShowTicks()
+        {
+            for (int i = 0; i < dataGrid.RowCount; i++)
+            {
+                SUPPLIER supplier = (SUPPLIER)dataGrid.Rows[i].DataBoundItem;
+                dataGrid.Rows[i].Cells["Active"].Value = (supplier.ACTIVE == 1);
+            }
+        }
+
         private void dataGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (hasFormLoad && !changeLocale)
+            if (e.RowIndex < 0)
             {
-                if (e.RowIndex >= 0)
-                {
-                    // Edited cells turn orange until the next save or cancel binds fresh rows.
-                    dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Color.DarkOrange;
-                    dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.SelectionBackColor = Color.DarkOrange;
-                }
-                EnableButtons();
+                return;
+            }
+            // A changed tick goes back to its field as 1 or 0.
+            SUPPLIER supplier = (SUPPLIER)dataGrid.Rows[e.RowIndex].DataBoundItem;
+            if (dataGrid.Columns[e.ColumnIndex].Name == "Active")
+            {
+                supplier.ACTIVE = ((bool)dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) ? 1 : 0;
             }
         }
 
@@ -642,12 +674,9 @@ namespace AlteRix
             // Active
             // 
             this.Active.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.Active.DataPropertyName = "ACTIVE";
-            this.Active.FalseValue = 0;
             this.Active.FillWeight = 5F;
             this.Active.HeaderText = "ACTIVE";
             this.Active.Name = "Active";
-            this.Active.TrueValue = 1;
             // 
             // dataGrid
             // 
@@ -680,6 +709,8 @@ namespace AlteRix
             this.dataGrid.RowHeadersWidth = 25;
             this.dataGrid.TabIndex = 4;
             this.dataGrid.CellValueChanged += new DataGridViewCellEventHandler(this.dataGrid_CellValueChanged);
+            this.dataGrid.CurrentCellDirtyStateChanged += new EventHandler(this.dataGrid_CurrentCellDirtyStateChanged);
+            this.dataGrid.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dataGrid_DataBindingComplete);
             this.dataGrid.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGrid_CellValidating);
             this.dataGrid.DataError += new DataGridViewDataErrorEventHandler(this.dataGrid_DataError);
             // 

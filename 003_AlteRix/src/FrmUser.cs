@@ -96,6 +96,7 @@ namespace AlteRix
             oUsers = new ManageUser();
             oParameter = new ManageParameter(oUsers.getDB());
             userBindingSource.DataSource = oUsers.getAllUsers();
+            ShowTicks();
             param = oParameter.getParameter();
             allowNewUserChk.Checked = (param.NEWUSERACCESS == 1);
             DisableButtons();
@@ -126,6 +127,7 @@ namespace AlteRix
             if (Validate())
             {
                 userBindingSource.AddNew();
+                ShowTicks();
                 dataGrid.CurrentCell = dataGrid["WindowsUser", dataGrid.RowCount - 1];
             }
         }
@@ -201,17 +203,57 @@ namespace AlteRix
             }
         }
 
+        private void dataGrid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            // Only the user's typing or ticking makes a cell dirty; binding the rows does not.
+            if (hasFormLoad && !changeLocale && dataGrid.IsCurrentCellDirty)
+            {
+                // Edited cells turn orange until the next save or cancel binds fresh rows.
+                dataGrid.CurrentCell.Style.BackColor = Color.DarkOrange;
+                dataGrid.CurrentCell.Style.SelectionBackColor = Color.DarkOrange;
+                EnableButtons();
+            }
+        }
+
+        private void dataGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            ShowTicks();
+        }
+
+        /// <summary>
+        /// The tick columns are not bound, because the grid ticks only for true and false: each
+        /// shows whether its 1-or-0 field is 1.
+        /// </summary>
+        private void ShowTicks()
+        {
+            for (int i = 0; i < dataGrid.RowCount; i++)
+            {
+                USER usr = (USER)dataGrid.Rows[i].DataBoundItem;
+                dataGrid.Rows[i].Cells["Admin"].Value = (usr.ADMIN == 1);
+                dataGrid.Rows[i].Cells["Reset"].Value = (usr.RESET == 1);
+                dataGrid.Rows[i].Cells["Active"].Value = (usr.ACTIVE == 1);
+            }
+        }
+
         private void dataGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (hasFormLoad && !changeLocale)
+            if (e.RowIndex < 0)
             {
-                if (e.RowIndex >= 0)
-                {
-                    // Edited cells turn orange until the next save or cancel binds fresh rows.
-                    dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Color.DarkOrange;
-                    dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.SelectionBackColor = Color.DarkOrange;
-                }
-                EnableButtons();
+                return;
+            }
+            // A changed tick goes back to its field as 1 or 0.
+            USER usr = (USER)dataGrid.Rows[e.RowIndex].DataBoundItem;
+            if (dataGrid.Columns[e.ColumnIndex].Name == "Admin")
+            {
+                usr.ADMIN = ((bool)dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) ? 1 : 0;
+            }
+            else if (dataGrid.Columns[e.ColumnIndex].Name == "Reset")
+            {
+                usr.RESET = ((bool)dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) ? 1 : 0;
+            }
+            else if (dataGrid.Columns[e.ColumnIndex].Name == "Active")
+            {
+                usr.ACTIVE = ((bool)dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) ? 1 : 0;
             }
         }
 
@@ -464,32 +506,23 @@ namespace AlteRix
             // Admin
             // 
             this.Admin.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.Admin.DataPropertyName = "ADMIN";
-            this.Admin.FalseValue = 0;
             this.Admin.FillWeight = 15F;
             this.Admin.HeaderText = "ADMIN";
             this.Admin.Name = "Admin";
-            this.Admin.TrueValue = 1;
             // 
             // Reset
             // 
             this.Reset.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.Reset.DataPropertyName = "RESET";
-            this.Reset.FalseValue = 0;
             this.Reset.FillWeight = 15F;
             this.Reset.HeaderText = "RESET";
             this.Reset.Name = "Reset";
-            this.Reset.TrueValue = 1;
             // 
             // Active
             // 
             this.Active.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.Active.DataPropertyName = "ACTIVE";
-            this.Active.FalseValue = 0;
             this.Active.FillWeight = 15F;
             this.Active.HeaderText = "ACTIVE";
             this.Active.Name = "Active";
-            this.Active.TrueValue = 1;
             // 
             // dataGrid
             // 
@@ -522,6 +555,8 @@ namespace AlteRix
             this.dataGrid.RowHeadersWidth = 25;
             this.dataGrid.TabIndex = 3;
             this.dataGrid.CellValueChanged += new DataGridViewCellEventHandler(this.dataGrid_CellValueChanged);
+            this.dataGrid.CurrentCellDirtyStateChanged += new EventHandler(this.dataGrid_CurrentCellDirtyStateChanged);
+            this.dataGrid.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dataGrid_DataBindingComplete);
             this.dataGrid.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGrid_CellValidating);
             this.dataGrid.DataError += new DataGridViewDataErrorEventHandler(this.dataGrid_DataError);
             // 
