@@ -37,6 +37,18 @@ namespace AlteRix
                 // Contract types and currencies share this context, so the combo items and the
                 // contracts come from one data context.
                 contractBindingSource.DataSource = oContracts.getContracts();
+                // Mono's grid raises no RowsAdded for a row added from the navigator and leaves
+                // the combo columns' Items empty, so the new row gets the first currency and type
+                // from the list's ItemAdded instead.
+                contractBindingSource.ListChanged += (s, a) =>
+                {
+                    if (a.ListChangedType == ListChangedType.ItemAdded && a.NewIndex < dataGrid.RowCount
+                        && dataGrid["Currency", a.NewIndex].Value == null)
+                    {
+                        dataGrid["Currency", a.NewIndex].Value = ((CURRENCY)CurrencyBindingSource[0]).ID;
+                        dataGrid["ContractType", a.NewIndex].Value = ((AlteRix.DataLayer.ContractTypeObject)contractTypeBindingSource[0]).ID;
+                    }
+                };
                                         
                 contractTypeBindingSource.DataSource = oContractTypes.getContractTypesCustom();
                 CurrencyBindingSource.DataSource = oCurrency.getCurrencies().ToList();
@@ -355,6 +367,15 @@ namespace AlteRix
 
         private void dataGrid_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
+            // Mono's grid parses a combo's shown text into the value (no CellParsing), which
+            // fails; the picked item's value is set instead and the edit left.
+            ComboBox combo = dataGrid.EditingControl as ComboBox;
+            if ((e.Context & DataGridViewDataErrorContexts.Commit) != 0 && combo != null && combo.SelectedValue != null)
+            {
+                dataGrid[e.ColumnIndex, e.RowIndex].Value = combo.SelectedValue;
+                dataGrid.CancelEdit();
+                return;
+            }
             Logger.LogError(e.Exception);
             // The error is logged and the grid's default error dialog is suppressed.
             e.ThrowException = false;
