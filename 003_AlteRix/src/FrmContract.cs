@@ -140,6 +140,9 @@ namespace AlteRix
         {
             try
             {
+                // Mono's BindingSource does not pass EndNew on to its list, so the LINQ list never
+                // queues the navigator's new row for insert; the list itself ends it here.
+                ((ICancelAddNew)contractBindingSource.List).EndNew(contractBindingSource.Position);
                 // All rows are validated before anything is saved, so a single bad cell blocks the
                 // whole submit.
                 if (MyValidate())
