@@ -141,8 +141,8 @@ namespace AlteRix
             try
             {
                 // Mono's BindingSource does not pass EndNew on to its list, so the LINQ list never
-                // queues the navigator's new row for insert; the list itself ends it here.
-                ((ICancelAddNew)contractBindingSource.List).EndNew(contractBindingSource.Position);
+                // queues the navigator's new row (added last) for insert; the list itself ends it here.
+                ((ICancelAddNew)contractBindingSource.List).EndNew(contractBindingSource.Count - 1);
                 // All rows are validated before anything is saved, so a single bad cell blocks the
                 // whole submit.
                 if (MyValidate())
