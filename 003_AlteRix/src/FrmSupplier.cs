@@ -118,6 +118,9 @@ namespace AlteRix
         /// </summary>
         private void FillSuppliers()
         {
+            // The position goes back to the first row first, or the grid looks for the current row
+            // in the new list at an index it may not have.
+            supplierBindingSource.Position = 0;
             int contractID = ((ContractObject)contractsBindingSource[contractIndex]).ID;
             oSuppliers = new ManageSuppliers();
             supplierBindingSource.DataSource = oSuppliers.getAllSuppliersByContract(contractID);
@@ -180,6 +183,10 @@ namespace AlteRix
             // the row back.
             if (supplierBindingSource.Current != null)
             {
+                // The cell being edited is closed and let go first, so its text does not land on the
+                // row that takes the removed one's place.
+                dataGrid.EndEdit();
+                dataGrid.CurrentCell = null;
                 supplierBindingSource.RemoveCurrent();
                 EnableButtons();
             }
@@ -245,18 +252,6 @@ namespace AlteRix
             }
         }
 
-        private void dataGrid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
-        {
-            // Only the user's typing or ticking makes a cell dirty; binding the rows does not.
-            if (hasFormLoad && !changeLocale && dataGrid.IsCurrentCellDirty)
-            {
-                // Edited cells turn orange until the next save or cancel binds fresh rows.
-                dataGrid.CurrentCell.Style.BackColor = Color.DarkOrange;
-                dataGrid.CurrentCell.Style.SelectionBackColor = Color.DarkOrange;
-                EnableButtons();
-            }
-        }
-
         private void dataGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             ShowTicks();
@@ -286,6 +281,15 @@ namespace AlteRix
             if (dataGrid.Columns[e.ColumnIndex].Name == "Active")
             {
                 supplier.ACTIVE = ((bool)dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) ? 1 : 0;
+            }
+            // A commit that leaves the value as it was changes nothing in the data context, so it
+            // is not counted as an edit.
+            if (hasFormLoad && !changeLocale && (oSuppliers.getDB().GetChangeSet().Updates.Count > 0))
+            {
+                // Edited cells turn orange until the next save or cancel binds fresh rows.
+                dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Color.DarkOrange;
+                dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.SelectionBackColor = Color.DarkOrange;
+                EnableButtons();
             }
         }
 
@@ -709,7 +713,6 @@ namespace AlteRix
             this.dataGrid.RowHeadersWidth = 25;
             this.dataGrid.TabIndex = 4;
             this.dataGrid.CellValueChanged += new DataGridViewCellEventHandler(this.dataGrid_CellValueChanged);
-            this.dataGrid.CurrentCellDirtyStateChanged += new EventHandler(this.dataGrid_CurrentCellDirtyStateChanged);
             this.dataGrid.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dataGrid_DataBindingComplete);
             this.dataGrid.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGrid_CellValidating);
             this.dataGrid.DataError += new DataGridViewDataErrorEventHandler(this.dataGrid_DataError);

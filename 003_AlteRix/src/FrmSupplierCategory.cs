@@ -87,6 +87,9 @@ namespace AlteRix
         /// </summary>
         private void FillSupplierCategories()
         {
+            // The position goes back to the first row first, or the grid looks for the current row
+            // in the new list at an index it may not have.
+            supplierCategoryBindingSource.Position = 0;
             oSupplierCategory = new ManageSupplierCategory();
             supplierCategoryBindingSource.DataSource = oSupplierCategory.getAllSupplierCategories();
             ShowTicks();
@@ -118,6 +121,10 @@ namespace AlteRix
             // the row back.
             if (supplierCategoryBindingSource.Current != null)
             {
+                // The cell being edited is closed and let go first, so its text does not land on the
+                // row that takes the removed one's place.
+                dataGrid.EndEdit();
+                dataGrid.CurrentCell = null;
                 supplierCategoryBindingSource.RemoveCurrent();
                 EnableButtons();
             }
@@ -183,18 +190,6 @@ namespace AlteRix
             }
         }
 
-        private void dataGrid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
-        {
-            // Only the user's typing or ticking makes a cell dirty; binding the rows does not.
-            if (hasFormLoad && !changeLocale && dataGrid.IsCurrentCellDirty)
-            {
-                // Edited cells turn orange until the next save or cancel binds fresh rows.
-                dataGrid.CurrentCell.Style.BackColor = Color.DarkOrange;
-                dataGrid.CurrentCell.Style.SelectionBackColor = Color.DarkOrange;
-                EnableButtons();
-            }
-        }
-
         private void dataGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             ShowTicks();
@@ -224,6 +219,15 @@ namespace AlteRix
             if (dataGrid.Columns[e.ColumnIndex].Name == "Active")
             {
                 category.ACTIVE = ((bool)dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) ? 1 : 0;
+            }
+            // A commit that leaves the value as it was changes nothing in the data context, so it
+            // is not counted as an edit.
+            if (hasFormLoad && !changeLocale && (oSupplierCategory.getDB().GetChangeSet().Updates.Count > 0))
+            {
+                // Edited cells turn orange until the next save or cancel binds fresh rows.
+                dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Color.DarkOrange;
+                dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.SelectionBackColor = Color.DarkOrange;
+                EnableButtons();
             }
         }
 
@@ -474,7 +478,6 @@ namespace AlteRix
             this.dataGrid.RowHeadersWidth = 25;
             this.dataGrid.TabIndex = 2;
             this.dataGrid.CellValueChanged += new DataGridViewCellEventHandler(this.dataGrid_CellValueChanged);
-            this.dataGrid.CurrentCellDirtyStateChanged += new EventHandler(this.dataGrid_CurrentCellDirtyStateChanged);
             this.dataGrid.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dataGrid_DataBindingComplete);
             this.dataGrid.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGrid_CellValidating);
             this.dataGrid.DataError += new DataGridViewDataErrorEventHandler(this.dataGrid_DataError);
