@@ -67,6 +67,8 @@ namespace AlteRix
                 dataGrid.Columns["Account"].HeaderText = Utils.GetResourceValue("Account");
                 dataGrid.Columns["DefaultAmount"].HeaderText = Utils.GetResourceValue("DefaultAmount");
                 dataGrid.Columns["Active"].HeaderText = Utils.GetResourceValue("Active");
+                // The headers and the amounts, formatted in the new culture, are painted anew.
+                dataGrid.Invalidate();
 
                 if (changeLocale)
                 {

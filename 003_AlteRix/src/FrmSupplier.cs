@@ -75,6 +75,8 @@ namespace AlteRix
                 dataGrid.Columns["Amount"].HeaderText = Utils.GetResourceValue("Amount");
                 dataGrid.Columns["SupplierCategory"].HeaderText = Utils.GetResourceValue("GridSupplierCategory");
                 dataGrid.Columns["Active"].HeaderText = Utils.GetResourceValue("Active");
+                // The headers and the amounts, formatted in the new culture, are painted anew.
+                dataGrid.Invalidate();
 
                 if (changeLocale)
                 {

@@ -53,6 +53,8 @@ namespace AlteRix
 
                 dataGrid.Columns["CategoryName"].HeaderText = Utils.GetResourceValue("GridSupplierCategory");
                 dataGrid.Columns["Active"].HeaderText = Utils.GetResourceValue("Active");
+                // The headers and the amounts, formatted in the new culture, are painted anew.
+                dataGrid.Invalidate();
             }
             catch (Exception e)
             {

@@ -59,6 +59,8 @@ namespace AlteRix
                 dataGrid.Columns["Admin"].HeaderText = Utils.GetResourceValue("Admin");
                 dataGrid.Columns["Reset"].HeaderText = Utils.GetResourceValue("Reset");
                 dataGrid.Columns["Active"].HeaderText = Utils.GetResourceValue("Active");
+                // The headers and the amounts, formatted in the new culture, are painted anew.
+                dataGrid.Invalidate();
             }
             catch (Exception e)
             {
