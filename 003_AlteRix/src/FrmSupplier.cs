@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -11,6 +13,10 @@ namespace AlteRix
         ManageContracts oContracts;
         ManageSuppliers oSuppliers;
         ManageSupplierCategory oSupplierCategory;
+        /// <summary>
+        /// The active categories, offered by name in the category column.
+        /// </summary>
+        List<SUPPLIERCAT> categories;
         private bool hasFormLoad;
         private bool existChanges;
         private bool changeLocale;
@@ -29,8 +35,8 @@ namespace AlteRix
                 InitializeComponent();
 
                 contractsBindingSource.DataSource = oContracts.getContractsForSuppliersConc1();
-                // The first entry (ID 0) is no category, which the check refuses.
-                supCategoryBindingSource.DataSource = oSupplierCategory.getSupplierCategoriesConc("SupCategoriesNone");
+                categories = oSupplierCategory.getAllSupplierCategories().Where(c => c.ACTIVE == 1).ToList();
+                SupplierCategory.Items.AddRange(categories.Select(c => c.CATNAME).ToArray());
                 FillSuppliers();
 
                 FormRecourceValues();
@@ -80,11 +86,10 @@ namespace AlteRix
 
                 if (changeLocale)
                 {
-                    // The first entries' texts come from the resources, so the lists are bound again
+                    // The first entry's text comes from the resources, so the list is bound again
                     // and the chosen contract kept by position.
                     contractsBindingSource.DataSource = oContracts.getContractsForSuppliersConc1();
                     ContractsComboBox.SelectedIndex = contractIndex;
-                    supCategoryBindingSource.DataSource = oSupplierCategory.getSupplierCategoriesConc("SupCategoriesNone");
                 }
             }
             catch (Exception e)
@@ -126,7 +131,7 @@ namespace AlteRix
             int contractID = ((ContractObject)contractsBindingSource[contractIndex]).ID;
             oSuppliers = new ManageSuppliers();
             supplierBindingSource.DataSource = oSuppliers.getAllSuppliersByContract(contractID);
-            ShowTicks();
+            ShowUnboundCells();
 
             bindingNavigatorAddNewItem.Enabled = (contractID > 0);
             toolStripButtonRemoveSupplier.Enabled = (contractID > 0);
@@ -174,7 +179,7 @@ namespace AlteRix
             if (Validate())
             {
                 supplierBindingSource.AddNew();
-                ShowTicks();
+                ShowUnboundCells();
                 dataGrid.CurrentCell = dataGrid["FullName", dataGrid.RowCount - 1];
             }
         }
@@ -256,19 +261,22 @@ namespace AlteRix
 
         private void dataGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            ShowTicks();
+            ShowUnboundCells();
         }
 
         /// <summary>
-        /// The tick columns are not bound, because the grid ticks only for true and false: each
-        /// shows whether its 1-or-0 field is 1.
+        /// The tick and category columns are not bound, because the grid ticks only for true and
+        /// false and its combo cells take back names, not IDs: the tick shows whether its 1-or-0
+        /// field is 1, the category cell the name of the supplier's category.
         /// </summary>
-        private void ShowTicks()
+        private void ShowUnboundCells()
         {
             for (int i = 0; i < dataGrid.RowCount; i++)
             {
                 SUPPLIER supplier = (SUPPLIER)dataGrid.Rows[i].DataBoundItem;
                 dataGrid.Rows[i].Cells["Active"].Value = (supplier.ACTIVE == 1);
+                SUPPLIERCAT category = categories.FirstOrDefault(c => c.ID == supplier.SUPPLIERCATEGORYID);
+                dataGrid.Rows[i].Cells["SupplierCategory"].Value = (category == null) ? null : category.CATNAME;
             }
         }
 
@@ -278,11 +286,16 @@ namespace AlteRix
             {
                 return;
             }
-            // A changed tick goes back to its field as 1 or 0.
+            // A changed tick goes back to its field as 1 or 0, a chosen category name as its ID.
             SUPPLIER supplier = (SUPPLIER)dataGrid.Rows[e.RowIndex].DataBoundItem;
             if (dataGrid.Columns[e.ColumnIndex].Name == "Active")
             {
                 supplier.ACTIVE = ((bool)dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) ? 1 : 0;
+            }
+            else if (dataGrid.Columns[e.ColumnIndex].Name == "SupplierCategory")
+            {
+                SUPPLIERCAT category = categories.FirstOrDefault(c => c.CATNAME == (string)dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                supplier.SUPPLIERCATEGORYID = (category == null) ? (int?)null : category.ID;
             }
             // A commit that leaves the value as it was changes nothing in the data context, so it
             // is not counted as an edit.
@@ -366,7 +379,7 @@ namespace AlteRix
             else if (dataGrid.Columns[mCell.ColumnIndex].Name == "SupplierCategory")
             {
                 // Combo cells are checked on the committed Value, not on the edited text.
-                if (mCell.Value == null || (int)mCell.Value == 0)
+                if (String.IsNullOrEmpty(Convert.ToString(mCell.Value)))
                 {
                     mCell.ErrorText = Utils.GetResourceValue("MsgErrorSupplierCategory");
                 }
@@ -455,7 +468,6 @@ namespace AlteRix
         private ComboBox ContractsComboBox;
         private BindingSource contractsBindingSource;
         private BindingSource supplierBindingSource;
-        private BindingSource supCategoryBindingSource;
         private ToolStrip supplierToolStrip;
         private ToolStripButton bindingNavigatorAddNewItem;
         private ToolStripButton toolStripButtonRemoveSupplier;
@@ -489,7 +501,6 @@ namespace AlteRix
             this.ContractsComboBox = new ComboBox();
             this.contractsBindingSource = new BindingSource(this.components);
             this.supplierBindingSource = new BindingSource(this.components);
-            this.supCategoryBindingSource = new BindingSource(this.components);
             this.supplierToolStrip = new ToolStrip();
             this.bindingNavigatorAddNewItem = new ToolStripButton();
             this.toolStripButtonRemoveSupplier = new ToolStripButton();
@@ -509,7 +520,6 @@ namespace AlteRix
             this.ReturnBtn = new Button();
             ((ISupportInitialize)(this.contractsBindingSource)).BeginInit();
             ((ISupportInitialize)(this.supplierBindingSource)).BeginInit();
-            ((ISupportInitialize)(this.supCategoryBindingSource)).BeginInit();
             ((ISupportInitialize)(this.dataGrid)).BeginInit();
             this.tlpSupplier.SuspendLayout();
             this.supplierToolStrip.SuspendLayout();
@@ -523,10 +533,6 @@ namespace AlteRix
             // 
             this.supplierBindingSource.DataSource = typeof(SUPPLIER);
             this.supplierBindingSource.AddingNew += new AddingNewEventHandler(this.supplierBindingSource_AddingNew);
-            // 
-            // supCategoryBindingSource
-            // 
-            this.supCategoryBindingSource.DataSource = typeof(SupplierCategoryObject);
             // 
             // supplierListLbl
             // 
@@ -669,13 +675,9 @@ namespace AlteRix
             // SupplierCategory
             // 
             this.SupplierCategory.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.SupplierCategory.DataPropertyName = "SUPPLIERCATEGORYID";
-            this.SupplierCategory.DataSource = this.supCategoryBindingSource;
-            this.SupplierCategory.DisplayMember = "CATNAMEDisplay";
             this.SupplierCategory.FillWeight = 15F;
             this.SupplierCategory.HeaderText = "CATEGORY";
             this.SupplierCategory.Name = "SupplierCategory";
-            this.SupplierCategory.ValueMember = "ID";
             // 
             // Active
             // 
@@ -797,7 +799,6 @@ namespace AlteRix
             this.Load += new EventHandler(this.FrmSupplier_Load);
             ((ISupportInitialize)(this.contractsBindingSource)).EndInit();
             ((ISupportInitialize)(this.supplierBindingSource)).EndInit();
-            ((ISupportInitialize)(this.supCategoryBindingSource)).EndInit();
             ((ISupportInitialize)(this.dataGrid)).EndInit();
             this.supplierToolStrip.ResumeLayout(false);
             this.supplierToolStrip.PerformLayout();
