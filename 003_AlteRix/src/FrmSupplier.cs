@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -11,6 +13,10 @@ namespace AlteRix
         ManageContracts oContracts;
         ManageSuppliers oSuppliers;
         ManageSupplierCategory oSupplierCategory;
+        /// <summary>
+        /// The active categories, offered by name in the category column.
+        /// </summary>
+        List<SUPPLIERCAT> categories;
         private bool hasFormLoad;
         private bool existChanges;
         private bool changeLocale;
@@ -29,8 +35,8 @@ namespace AlteRix
                 InitializeComponent();
 
                 contractsBindingSource.DataSource = oContracts.getContractsForSuppliersConc1();
-                // The first entry (ID 0) is no category, which the check refuses.
-                supCategoryBindingSource.DataSource = oSupplierCategory.getSupplierCategoriesConc("SupCategoriesNone");
+                categories = oSupplierCategory.getAllSupplierCategories().Where(c => c.ACTIVE == 1).ToList();
+                SupplierCategory.Items.AddRange(categories.Select(c => c.CATNAME).ToArray());
                 FillSuppliers();
 
                 FormRecourceValues();
@@ -75,14 +81,15 @@ namespace AlteRix
                 dataGrid.Columns["Amount"].HeaderText = Utils.GetResourceValue("Amount");
                 dataGrid.Columns["SupplierCategory"].HeaderText = Utils.GetResourceValue("GridSupplierCategory");
                 dataGrid.Columns["Active"].HeaderText = Utils.GetResourceValue("Active");
+                // The headers and the amounts, formatted in the new culture, are painted anew.
+                dataGrid.Invalidate();
 
                 if (changeLocale)
                 {
-                    // The first entries' texts come from the resources, so the lists are bound again
+                    // The first entry's text comes from the resources, so the list is bound again
                     // and the chosen contract kept by position.
                     contractsBindingSource.DataSource = oContracts.getContractsForSuppliersConc1();
                     ContractsComboBox.SelectedIndex = contractIndex;
-                    supCategoryBindingSource.DataSource = oSupplierCategory.getSupplierCategoriesConc("SupCategoriesNone");
                 }
             }
             catch (Exception e)
@@ -118,10 +125,13 @@ namespace AlteRix
         /// </summary>
         private void FillSuppliers()
         {
+            // The position goes back to the first row first, or the grid looks for the current row
+            // in the new list at an index it may not have.
+            supplierBindingSource.Position = 0;
             int contractID = ((ContractObject)contractsBindingSource[contractIndex]).ID;
             oSuppliers = new ManageSuppliers();
             supplierBindingSource.DataSource = oSuppliers.getAllSuppliersByContract(contractID);
-            ShowTicks();
+            ShowUnboundCells();
 
             bindingNavigatorAddNewItem.Enabled = (contractID > 0);
             toolStripButtonRemoveSupplier.Enabled = (contractID > 0);
@@ -169,7 +179,7 @@ namespace AlteRix
             if (Validate())
             {
                 supplierBindingSource.AddNew();
-                ShowTicks();
+                ShowUnboundCells();
                 dataGrid.CurrentCell = dataGrid["FullName", dataGrid.RowCount - 1];
             }
         }
@@ -180,6 +190,10 @@ namespace AlteRix
             // the row back.
             if (supplierBindingSource.Current != null)
             {
+                // The cell being edited is closed and let go first, so its text does not land on the
+                // row that takes the removed one's place.
+                dataGrid.EndEdit();
+                dataGrid.CurrentCell = null;
                 supplierBindingSource.RemoveCurrent();
                 EnableButtons();
             }
@@ -245,33 +259,24 @@ namespace AlteRix
             }
         }
 
-        private void dataGrid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
-        {
-            // Only the user's typing or ticking makes a cell dirty; binding the rows does not.
-            if (hasFormLoad && !changeLocale && dataGrid.IsCurrentCellDirty)
-            {
-                // Edited cells turn orange until the next save or cancel binds fresh rows.
-                dataGrid.CurrentCell.Style.BackColor = Color.DarkOrange;
-                dataGrid.CurrentCell.Style.SelectionBackColor = Color.DarkOrange;
-                EnableButtons();
-            }
-        }
-
         private void dataGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            ShowTicks();
+            ShowUnboundCells();
         }
 
         /// <summary>
-        /// The tick columns are not bound, because the grid ticks only for true and false: each
-        /// shows whether its 1-or-0 field is 1.
+        /// The tick and category columns are not bound, because the grid ticks only for true and
+        /// false and its combo cells take back names, not IDs: the tick shows whether its 1-or-0
+        /// field is 1, the category cell the name of the supplier's category.
         /// </summary>
-        private void ShowTicks()
+        private void ShowUnboundCells()
         {
             for (int i = 0; i < dataGrid.RowCount; i++)
             {
                 SUPPLIER supplier = (SUPPLIER)dataGrid.Rows[i].DataBoundItem;
                 dataGrid.Rows[i].Cells["Active"].Value = (supplier.ACTIVE == 1);
+                SUPPLIERCAT category = categories.FirstOrDefault(c => c.ID == supplier.SUPPLIERCATEGORYID);
+                dataGrid.Rows[i].Cells["SupplierCategory"].Value = (category == null) ? null : category.CATNAME;
             }
         }
 
@@ -281,11 +286,25 @@ namespace AlteRix
             {
                 return;
             }
-            // A changed tick goes back to its field as 1 or 0.
+            // A changed tick goes back to its field as 1 or 0, a chosen category name as its ID.
             SUPPLIER supplier = (SUPPLIER)dataGrid.Rows[e.RowIndex].DataBoundItem;
             if (dataGrid.Columns[e.ColumnIndex].Name == "Active")
             {
                 supplier.ACTIVE = ((bool)dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) ? 1 : 0;
+            }
+            else if (dataGrid.Columns[e.ColumnIndex].Name == "SupplierCategory")
+            {
+                SUPPLIERCAT category = categories.FirstOrDefault(c => c.CATNAME == (string)dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                supplier.SUPPLIERCATEGORYID = (category == null) ? (int?)null : category.ID;
+            }
+            // A commit that leaves the value as it was changes nothing in the data context, so it
+            // is not counted as an edit.
+            if (hasFormLoad && !changeLocale && (oSuppliers.getDB().GetChangeSet().Updates.Count > 0))
+            {
+                // Edited cells turn orange until the next save or cancel binds fresh rows.
+                dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Color.DarkOrange;
+                dataGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.SelectionBackColor = Color.DarkOrange;
+                EnableButtons();
             }
         }
 
@@ -360,7 +379,7 @@ namespace AlteRix
             else if (dataGrid.Columns[mCell.ColumnIndex].Name == "SupplierCategory")
             {
                 // Combo cells are checked on the committed Value, not on the edited text.
-                if (mCell.Value == null || (int)mCell.Value == 0)
+                if (String.IsNullOrEmpty(Convert.ToString(mCell.Value)))
                 {
                     mCell.ErrorText = Utils.GetResourceValue("MsgErrorSupplierCategory");
                 }
@@ -449,7 +468,6 @@ namespace AlteRix
         private ComboBox ContractsComboBox;
         private BindingSource contractsBindingSource;
         private BindingSource supplierBindingSource;
-        private BindingSource supCategoryBindingSource;
         private ToolStrip supplierToolStrip;
         private ToolStripButton bindingNavigatorAddNewItem;
         private ToolStripButton toolStripButtonRemoveSupplier;
@@ -483,7 +501,6 @@ namespace AlteRix
             this.ContractsComboBox = new ComboBox();
             this.contractsBindingSource = new BindingSource(this.components);
             this.supplierBindingSource = new BindingSource(this.components);
-            this.supCategoryBindingSource = new BindingSource(this.components);
             this.supplierToolStrip = new ToolStrip();
             this.bindingNavigatorAddNewItem = new ToolStripButton();
             this.toolStripButtonRemoveSupplier = new ToolStripButton();
@@ -503,7 +520,6 @@ namespace AlteRix
             this.ReturnBtn = new Button();
             ((ISupportInitialize)(this.contractsBindingSource)).BeginInit();
             ((ISupportInitialize)(this.supplierBindingSource)).BeginInit();
-            ((ISupportInitialize)(this.supCategoryBindingSource)).BeginInit();
             ((ISupportInitialize)(this.dataGrid)).BeginInit();
             this.tlpSupplier.SuspendLayout();
             this.supplierToolStrip.SuspendLayout();
@@ -517,10 +533,6 @@ namespace AlteRix
             // 
             this.supplierBindingSource.DataSource = typeof(SUPPLIER);
             this.supplierBindingSource.AddingNew += new AddingNewEventHandler(this.supplierBindingSource_AddingNew);
-            // 
-            // supCategoryBindingSource
-            // 
-            this.supCategoryBindingSource.DataSource = typeof(SupplierCategoryObject);
             // 
             // supplierListLbl
             // 
@@ -663,13 +675,9 @@ namespace AlteRix
             // SupplierCategory
             // 
             this.SupplierCategory.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            this.SupplierCategory.DataPropertyName = "SUPPLIERCATEGORYID";
-            this.SupplierCategory.DataSource = this.supCategoryBindingSource;
-            this.SupplierCategory.DisplayMember = "CATNAMEDisplay";
             this.SupplierCategory.FillWeight = 15F;
             this.SupplierCategory.HeaderText = "CATEGORY";
             this.SupplierCategory.Name = "SupplierCategory";
-            this.SupplierCategory.ValueMember = "ID";
             // 
             // Active
             // 
@@ -709,7 +717,6 @@ namespace AlteRix
             this.dataGrid.RowHeadersWidth = 25;
             this.dataGrid.TabIndex = 4;
             this.dataGrid.CellValueChanged += new DataGridViewCellEventHandler(this.dataGrid_CellValueChanged);
-            this.dataGrid.CurrentCellDirtyStateChanged += new EventHandler(this.dataGrid_CurrentCellDirtyStateChanged);
             this.dataGrid.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dataGrid_DataBindingComplete);
             this.dataGrid.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGrid_CellValidating);
             this.dataGrid.DataError += new DataGridViewDataErrorEventHandler(this.dataGrid_DataError);
@@ -792,7 +799,6 @@ namespace AlteRix
             this.Load += new EventHandler(this.FrmSupplier_Load);
             ((ISupportInitialize)(this.contractsBindingSource)).EndInit();
             ((ISupportInitialize)(this.supplierBindingSource)).EndInit();
-            ((ISupportInitialize)(this.supCategoryBindingSource)).EndInit();
             ((ISupportInitialize)(this.dataGrid)).EndInit();
             this.supplierToolStrip.ResumeLayout(false);
             this.supplierToolStrip.PerformLayout();
