@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace AlteRix.Tests
+{
+    /// <summary>
+    /// The list screens as Main opens them: a child of an MDI window, worked through its own
+    /// buttons and grid. Message boxes are answered by closing them; their captions are kept.
+    /// </summary>
+    [Collection("Database")]
+    public class FormsTests
+    {
+        private readonly List<string> captions = new List<string>();
+
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static T Open<T>() where T : Form, new()
+        {
+            Utils.culture = new CultureInfo("en-US", false);
+            Form parent = new Form { IsMdiContainer = true };
+            parent.Show();
+            T child = new T { MdiParent = parent };
+            child.Show();
+            Application.DoEvents();
+            return child;
+        }
+
+        /// <summary>
+        /// Clicks a button or tool-strip button of the form and closes any message box it shows.
+        /// </summary>
+        private void Click(Form form, string name)
+        {
+            Timer closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    captions.Add(box.Text);
+                    box.Close();
+                }
+            };
+            closer.Start();
+            object item = Field(form, name);
+            if (item is ToolStripItem)
+            {
+                ((ToolStripItem)item).PerformClick();
+            }
+            else
+            {
+                ((Button)item).PerformClick();
+            }
+            closer.Stop();
+            Application.DoEvents();
+        }
+
+        private static void Type(DataGridView grid, int row, string column, object value)
+        {
+            grid.EndEdit();
+            grid[column, row].Value = value;
+        }
+
+        [Fact]
+        public void EmployeesOfTheChosenContractAreAddedRefusedEditedRemovedAndSaved()
+        {
+            ShippedDatabase.FreshCopy();
+            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            ManageContracts contracts = new ManageContracts();
+            CONTRACT payroll = new CONTRACT { CODE = "PAY1", DESCRIPTION = "Payroll", ACCOUNT = "GR7001701230000000012345678", CONTRACTTYPEID = Utils.CONTRACTTYPEFOREMPLOYEES, CURRENCYID = 1 };
+            contracts.InsertToDB(payroll);
+            ManageEmployees employees = new ManageEmployees(contracts.getDB());
+            employees.InsertToDB(new EMPLOYEE { FULLNAME = "Maria", ACCOUNT = "GR7001701230000000012345678", AMOUNT = 10, CONTRACT = payroll, ACTIVE = 1 });
+            contracts.SubmitChanges();
+
+            FrmEmployee form = Open<FrmEmployee>();
+            ((ComboBox)Field(form, "ContractsComboBox")).SelectedIndex = 1;
+            DataGridView grid = form.dataGrid;
+            Assert.Equal(1, grid.RowCount);
+            Assert.Equal(true, grid["Active", 0].Value);
+
+            Click(form, "bindingNavigatorAddNewItem");
+            Type(grid, 1, "FullName", "Nikos Georgiou");
+            Type(grid, 1, "Account", "GR123");
+            Click(form, "SubmitChanges");
+            Assert.Equal(Utils.GetResourceValue("MsgErrorAccountNumber"), grid["Account", 1].ErrorText);
+            Assert.Contains(Utils.appName + " - " + Utils.GetResourceValue("CaptionValidationError"), captions);
+
+            Type(grid, 1, "Account", "GR1301701250000000098765432");
+            Type(grid, 0, "Active", false);
+            Assert.True(((LocalizableForm)form).UnSaveChanges());
+            Click(form, "SubmitChanges");
+            List<EMPLOYEE> saved = new ManageEmployees().getAllEmployeesByContract(payroll.ID).OrderBy(e => e.ID).ToList();
+            Assert.Equal(new[] { "Maria", "Nikos Georgiou" }, saved.Select(e => e.FULLNAME));
+            Assert.Equal(new[] { 0, 1 }, saved.Select(e => e.ACTIVE));
+            Assert.False(((LocalizableForm)form).UnSaveChanges());
+
+            grid.CurrentCell = grid["FullName", 0];
+            Click(form, "toolStripButtonRemoveEmployee");
+            Click(form, "SubmitChanges");
+            Assert.Equal(new[] { "Nikos Georgiou" }, new ManageEmployees().getAllEmployeesByContract(payroll.ID).Select(e => e.FULLNAME));
+        }
+
+        private bool offLine;
+
+        [Fact]
+        public void SupplierNeedsValidNarrativesAndACategoryAndIsSavedWithIt()
+        {
+            ShippedDatabase.FreshCopy();
+            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            ManageContracts contracts = new ManageContracts();
+            contracts.InsertToDB(new CONTRACT { CODE = "SUP1", DESCRIPTION = "Payments", ACCOUNT = "GR7001701230000000012345678", CONTRACTTYPEID = Utils.CONTRACTTYPEFORSUPPLIERS, CURRENCYID = 1 });
+            ManageSupplierCategory categories = new ManageSupplierCategory(contracts.getDB());
+            SUPPLIERCAT rent = new SUPPLIERCAT { CATNAME = "Rent", ACTIVE = 1 };
+            categories.InsertToDB(rent);
+            contracts.SubmitChanges();
+
+            FrmSupplier form = Open<FrmSupplier>();
+            ((ComboBox)Field(form, "ContractsComboBox")).SelectedIndex = 1;
+            DataGridView grid = form.dataGrid;
+            Click(form, "bindingNavigatorAddNewItem");
+            Type(grid, 0, "FullName", "Power Co");
+            Type(grid, 0, "Account", "GR1301701250000000098765432");
+            Type(grid, 0, "NAR2", "x@y");
+            Click(form, "SubmitChanges");
+            Assert.Equal(Utils.GetResourceValue("MsgErrorNarrative", "2"), grid["NAR2", 0].ErrorText);
+            Assert.Equal(Utils.GetResourceValue("MsgErrorSupplierCategory"), grid["SupplierCategory", 0].ErrorText);
+
+            Type(grid, 0, "NAR2", "Ref 7");
+            Type(grid, 0, "SupplierCategory", "Rent");
+            Click(form, "SubmitChanges");
+            SUPPLIER saved = new ManageSuppliers().getSuppliers().Single();
+            Assert.Equal("Ref 7", saved.NAR2);
+            Assert.Equal(rent.ID, saved.SUPPLIERCATEGORYID);
+            Assert.Equal("Rent", grid["SupplierCategory", 0].Value);
+        }
+
+        [Fact]
+        public void SupplierCategoryWithABadNameIsRefusedAndAGoodOneSaved()
+        {
+            ShippedDatabase.FreshCopy();
+            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            FrmSupplierCategory form = Open<FrmSupplierCategory>();
+            DataGridView grid = form.dataGrid;
+            Click(form, "bindingNavigatorAddNewItem");
+            Type(grid, 0, "CategoryName", "Rent*");
+            Click(form, "SubmitChanges");
+            Assert.Equal(Utils.GetResourceValue("MsgErrorSupplierCategory"), grid["CategoryName", 0].ErrorText);
+            Assert.Empty(new ManageSupplierCategory().getAllSupplierCategories());
+
+            Type(grid, 0, "CategoryName", "Rent");
+            Click(form, "SubmitChanges");
+            SUPPLIERCAT saved = new ManageSupplierCategory().getAllSupplierCategories().Single();
+            Assert.Equal("Rent", saved.CATNAME);
+            Assert.Equal(1, saved.ACTIVE);
+        }
+
+        [Fact]
+        public void UsersRefuseBadAndTwiceNamedWindowsUsersAndKeepTheNewUserAccessCheck()
+        {
+            ShippedDatabase.FreshCopy();
+            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            Utils.wUser = "HOST\\ANNA";
+            new HandleUser("ourpass").StoreUserPwd("Secret-1");
+
+            FrmUser form = Open<FrmUser>();
+            DataGridView grid = form.dataGrid;
+            Click(form, "bindingNavigatorAddNewItem");
+            Type(grid, 1, "WindowsUser", "bob");
+            Click(form, "SubmitChanges");
+            Assert.Equal(Utils.GetResourceValue("MsgErrorWinUser"), grid["WindowsUser", 1].ErrorText);
+            Type(grid, 1, "WindowsUser", "host\\anna");
+            Click(form, "SubmitChanges");
+            Assert.Equal(Utils.GetResourceValue("MsgErrorWUserExist"), grid["WindowsUser", 1].ErrorText);
+
+            Type(grid, 1, "WindowsUser", "HOST\\BOB");
+            ((CheckBox)Field(form, "allowNewUserChk")).Checked = false;
+            Click(form, "SubmitChanges");
+            Utils.wUser = "HOST\\BOB";
+            HandleUser bob = new HandleUser("ourpass");
+            bob.CheckUserPwd();
+            // A user the admin adds signs in first with the first-time password and must reset it.
+            Assert.True(bob.ActionReset);
+            Assert.Equal(0, new ManageParameter().getParameter().NEWUSERACCESS);
+        }
+
+        [Fact]
+        public void MainSendsAFirstTimeUserToTheChangePanelAndAResetUserToTheResetPanel()
+        {
+            ShippedDatabase.FreshCopy();
+            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            Utils.wUser = "HOST\\ANNA";
+            Main main = new Main();
+            main.Show();
+            Application.DoEvents();
+            Utils.wUser = "HOST\\ANNA";
+            MethodInfo checkLogin = typeof(Main).GetMethod("CheckLogin", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            main.PasswordTextBox.Text = "ourpass";
+            checkLogin.Invoke(main, null);
+            Assert.True(((Panel)Field(main, "PanelChangePwd")).Visible);
+            Assert.False(((Panel)Field(main, "LoginPanel")).Visible);
+            Assert.False(((Button)Field(main, "ReturnBtn")).Visible);
+
+            new HandleUser("").StoreUserPwd("Secret-1");
+            ManageUser users = new ManageUser();
+            users.getUser().RESET = 1;
+            users.SubmitChanges();
+            checkLogin.Invoke(main, null);
+            Assert.True(((Panel)Field(main, "panelResetPwd")).Visible);
+            main.Close();
+        }
+    }
+}
