@@ -52,9 +52,6 @@ namespace AlteRix
                 oPaymentDetails = new ManageDetails(oPaymentHeader.getDB());
 
                 InitializeComponent();
-                // Under Mono a bound combo box fills only if the form's BindingContext is asked for
-                // before the form gets its MDI parent.
-                BindingContext formBindingContext = this.BindingContext;
 
                 contractID = contrID;
                 contractCode = contrCode;

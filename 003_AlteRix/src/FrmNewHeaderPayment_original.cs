@@ -95,9 +95,6 @@ namespace AlteRix
                 // InitializeComponent creates the binding sources and controls, so it must run
                 // before the contract list is assigned and the texts are localized.
                 InitializeComponent();
-                // Under Mono a bound combo box fills only if the form's BindingContext is asked for
-                // before the form gets its MDI parent.
-                BindingContext formBindingContext = this.BindingContext;
                 paymentcontractsBindingSource.DataSource = oContracts.getContractsForSuppliersConc1();				
                 FormRecourceValues();				
             }

@@ -34,9 +34,6 @@ namespace AlteRix
                 oPayrollDetails = new ManageDetails(oContracts.getDB());
 
                 InitializeComponent();
-                // Under Mono a bound combo box fills only if the form's BindingContext is asked for
-                // before the form gets its MDI parent.
-                BindingContext formBindingContext = this.BindingContext;
                 // Bound after InitializeComponent because the binding source is created there.
                 payrollcontractsBindingSource.DataSource = oContracts.getContractsForEmployeesConc1();
 

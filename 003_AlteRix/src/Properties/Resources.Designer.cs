@@ -27,67 +27,67 @@ namespace AlteRix.Properties
             set { resourceCulture = value; }
         }
 
-        internal static global::System.Drawing.Bitmap edit
+        public static global::System.Drawing.Bitmap edit
         {
             get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("edit", resourceCulture))); }
         }
 
-        internal static global::System.Drawing.Bitmap edit_disabled
+        public static global::System.Drawing.Bitmap edit_disabled
         {
             get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("edit_disabled", resourceCulture))); }
         }
 
-        internal static global::System.Drawing.Bitmap delete
+        public static global::System.Drawing.Bitmap delete
         {
             get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("delete", resourceCulture))); }
         }
 
-        internal static global::System.Drawing.Bitmap delete_disabled
+        public static global::System.Drawing.Bitmap delete_disabled
         {
             get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("delete_disabled", resourceCulture))); }
         }
 
-        internal static global::System.Drawing.Bitmap eye_icon
+        public static global::System.Drawing.Bitmap eye_icon
         {
             get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("eye_icon", resourceCulture))); }
         }
 
-        internal static global::System.Drawing.Bitmap plus
+        public static global::System.Drawing.Bitmap plus
         {
             get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("plus", resourceCulture))); }
         }
 
-        internal static global::System.Drawing.Bitmap minus
+        public static global::System.Drawing.Bitmap minus
         {
             get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("minus", resourceCulture))); }
         }
 
-        internal static global::System.Drawing.Bitmap qualaro_logo_el
+        public static global::System.Drawing.Bitmap qualaro_logo_el
         {
             get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("qualaro_logo_el", resourceCulture))); }
         }
 
-        internal static global::System.Drawing.Bitmap qualaro_logo_en
+        public static global::System.Drawing.Bitmap qualaro_logo_en
         {
             get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("qualaro_logo_en", resourceCulture))); }
         }
 
-        internal static global::System.Drawing.Bitmap flag_el
+        public static global::System.Drawing.Bitmap flag_el
         {
             get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("flag_el", resourceCulture))); }
         }
 
-        internal static global::System.Drawing.Bitmap flag_en
+        public static global::System.Drawing.Bitmap flag_en
         {
             get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("flag_en", resourceCulture))); }
         }
 
-        internal static global::System.Drawing.Bitmap qualaro_el
+        public static global::System.Drawing.Bitmap qualaro_el
         {
             get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("qualaro_el", resourceCulture))); }
         }
 
-        internal static global::System.Drawing.Bitmap qualaro_en
+        public static global::System.Drawing.Bitmap qualaro_en
         {
             get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("qualaro_en", resourceCulture))); }
         }
