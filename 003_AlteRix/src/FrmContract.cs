@@ -49,6 +49,23 @@ namespace AlteRix
                         dataGrid["ContractType", a.NewIndex].Value = ((AlteRix.DataLayer.ContractTypeObject)contractTypeBindingSource[0]).ID;
                     }
                 };
+                // Mono's combo cell shows its raw value (the ID); the item's display text is
+                // shown instead.
+                dataGrid.CellFormatting += (s, a) =>
+                {
+                    DataGridViewComboBoxColumn column = dataGrid.Columns[a.ColumnIndex] as DataGridViewComboBoxColumn;
+                    if (column == null || a.Value == null)
+                        return;
+                    foreach (object item in (BindingSource)column.DataSource)
+                    {
+                        PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(item);
+                        if (a.Value.Equals(properties[column.ValueMember].GetValue(item)))
+                        {
+                            a.Value = properties[column.DisplayMember].GetValue(item);
+                            a.FormattingApplied = true;
+                        }
+                    }
+                };
                                         
                 contractTypeBindingSource.DataSource = oContractTypes.getContractTypesCustom();
                 CurrencyBindingSource.DataSource = oCurrency.getCurrencies().ToList();
