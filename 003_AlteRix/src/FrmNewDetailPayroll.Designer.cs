@@ -907,6 +907,9 @@ namespace AlteRix
 
                 contractCodeTxt.Text = contractCode;
 
+                // Mono's grid throws when rows are bound while EditOnEnter puts the check box cell
+                // in edit mode; the grid is bound in EditProgrammatically and switched back below.
+                dataGrid.EditMode = DataGridViewEditMode.EditProgrammatically;
                 // set the header checkbox on the employees grid
                 
                 if (frmMode == Utils.ActionNew)
@@ -1025,6 +1028,7 @@ namespace AlteRix
                     //disable controls
                     DisableControls();
                 }
+                dataGrid.EditMode = DataGridViewEditMode.EditOnEnter;
                 SetTotalAmount();
                 if (frmMode != Utils.ActionView)
                 {
@@ -1330,6 +1334,9 @@ namespace AlteRix
                     if (dataGrid.Columns[e.ColumnIndex].Name == "SelectCheckBox")
                     {
                         DataGridViewCheckBoxCell isSelected = (DataGridViewCheckBoxCell)dataGrid.Rows[e.RowIndex].Cells["SelectCheckBox"];
+                        // Mono's check box cell in edit mode gives its value as text, not bool; the
+                        // click is committed first so the bool formatted value is read.
+                        dataGrid.EndEdit();
                         if ((bool)isSelected.EditedFormattedValue)
                         {
                             DataGridViewRow curRow = dataGrid.Rows[e.RowIndex];
