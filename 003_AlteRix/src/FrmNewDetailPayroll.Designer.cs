@@ -1334,9 +1334,6 @@ namespace AlteRix
                     if (dataGrid.Columns[e.ColumnIndex].Name == "SelectCheckBox")
                     {
                         DataGridViewCheckBoxCell isSelected = (DataGridViewCheckBoxCell)dataGrid.Rows[e.RowIndex].Cells["SelectCheckBox"];
-                        // Mono's check box cell in edit mode gives its value as text, not bool; the
-                        // click is committed first so the bool formatted value is read.
-                        dataGrid.EndEdit();
                         if ((bool)isSelected.EditedFormattedValue)
                         {
                             DataGridViewRow curRow = dataGrid.Rows[e.RowIndex];

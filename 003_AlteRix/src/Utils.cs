@@ -210,6 +210,10 @@ namespace AlteRix
                 {
                     c.BindingContext = bindingContext;
                 }
+                if ((c is DataGridView) && (Type.GetType("Mono.Runtime") != null))
+                {
+                    MonoGridCells.Fix((DataGridView)c);
+                }
                 BindListControls(c.Controls, bindingContext);
             }
         }

@@ -1,0 +1,107 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Windows.Forms.VisualStyles;
+
+namespace AlteRix
+{
+    /// <summary>
+    /// Cells for the grids under Mono (Utils.FixFormWindowProperties hands them to each grid of a
+    /// child form), where two things differ from Windows:
+    /// - a check box cell knows only bool values and ignores TrueValue and FalseValue, so a column
+    ///   bound to the text "1"/"0" is drawn unticked and a click on it cannot be stored;
+    /// - a bound cell raises CellValueChanged whenever it is set, even to the value it holds, so a
+    ///   handler that sets its own cell again (the amount columns) calls itself without end.
+    /// </summary>
+    internal static class MonoGridCells
+    {
+        public static void Fix(DataGridView grid)
+        {
+            foreach (DataGridViewColumn column in grid.Columns)
+            {
+                DataGridViewCheckBoxColumn checkColumn = column as DataGridViewCheckBoxColumn;
+                DataGridViewTextBoxColumn textColumn = column as DataGridViewTextBoxColumn;
+                if (checkColumn != null && checkColumn.TrueValue != null)
+                {
+                    object trueValue = checkColumn.TrueValue;
+                    object falseValue = checkColumn.FalseValue;
+                    checkColumn.CellTemplate = new TextCheckBoxCell();
+                    checkColumn.TrueValue = trueValue;
+                    checkColumn.FalseValue = falseValue;
+                }
+                else if (textColumn != null && !String.IsNullOrEmpty(textColumn.DataPropertyName))
+                {
+                    int maxInputLength = textColumn.MaxInputLength;
+                    textColumn.CellTemplate = new BoundTextBoxCell();
+                    textColumn.MaxInputLength = maxInputLength;
+                }
+            }
+        }
+
+        private class BoundTextBoxCell : DataGridViewTextBoxCell
+        {
+            // As on Windows, where the bound item tells of a change only when the value differs.
+            protected override bool SetValue(int rowIndex, object value)
+            {
+                return Object.Equals(GetValue(rowIndex), value) || base.SetValue(rowIndex, value);
+            }
+        }
+
+        private class TextCheckBoxCell : DataGridViewCheckBoxCell
+        {
+            private bool editingChecked;
+
+            // "True" is what Windows stores when code sets the text cell to a bool.
+            private bool IsChecked(object value)
+            {
+                string text = Convert.ToString(value);
+                return text == Convert.ToString(TrueValue) || text == Boolean.TrueString;
+            }
+
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                return IsChecked(value);
+            }
+
+            public override object GetEditingCellFormattedValue(DataGridViewDataErrorContexts context)
+            {
+                return editingChecked;
+            }
+
+            public override void PrepareEditingCellForEdit(bool selectAll)
+            {
+                editingChecked = IsChecked(Value);
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                return (bool)formattedValue ? TrueValue : FalseValue;
+            }
+
+            protected override bool SetValue(int rowIndex, object value)
+            {
+                return base.SetValue(rowIndex, (value is bool) ? value.ToString() : value);
+            }
+
+            protected override void OnContentClick(DataGridViewCellEventArgs e)
+            {
+                if (ReadOnly)
+                    return;
+                if (!IsInEditMode)
+                    DataGridView.BeginEdit(false);
+                editingChecked = !editingChecked;
+                EditingCellValueChanged = true;
+                DataGridView.InvalidateCell(this);
+            }
+
+            protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+            {
+                base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
+                bool isChecked = IsInEditMode ? editingChecked : IsChecked(value);
+                Point location = new Point(cellBounds.X + (cellBounds.Width - 13) / 2, cellBounds.Y + (cellBounds.Height - 13) / 2);
+                CheckBoxRenderer.DrawCheckBox(graphics, location, isChecked ? CheckBoxState.CheckedNormal : CheckBoxState.UncheckedNormal);
+            }
+        }
+    }
+}
