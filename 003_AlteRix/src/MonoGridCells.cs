@@ -37,6 +37,11 @@ namespace AlteRix
                     textColumn.MaxInputLength = maxInputLength;
                 }
             }
+            // Rows bound before the form's Load keep the cells they were made with; they are made again.
+            if (grid.Rows.Count > 0 && grid.DataSource is BindingSource)
+            {
+                ((BindingSource)grid.DataSource).ResetBindings(false);
+            }
         }
 
         private class BoundTextBoxCell : DataGridViewTextBoxCell
