@@ -191,6 +191,46 @@ namespace AlteRix.Tests
         }
 
         [Fact]
+        public void PayrollLinesShowTheirTickAndAClickedOffLineIsLeftOutOfTheSavedBatch()
+        {
+            ShippedDatabase.FreshCopy();
+            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            ManageContracts contracts = new ManageContracts();
+            CONTRACT payroll = new CONTRACT { CODE = "PAY1", DESCRIPTION = "Payroll", ACCOUNT = "GR7001701230000000012345678", CONTRACTTYPEID = Utils.CONTRACTTYPEFOREMPLOYEES, CURRENCYID = 1 };
+            contracts.InsertToDB(payroll);
+            ManageEmployees employees = new ManageEmployees(contracts.getDB());
+            employees.InsertToDB(new EMPLOYEE { FULLNAME = "Maria", ACCOUNT = "GR7001701230000000012345678", AMOUNT = 100, CONTRACT = payroll, ACTIVE = 1 });
+            employees.InsertToDB(new EMPLOYEE { FULLNAME = "Nikos", ACCOUNT = "GR1301701250000000098765432", AMOUNT = 50, CONTRACT = payroll, ACTIVE = 1 });
+            contracts.SubmitChanges();
+
+            Utils.culture = new CultureInfo("en-US", false);
+            Form parent = new Form { IsMdiContainer = true };
+            parent.Show();
+            FrmNewDetailPayroll form = new FrmNewDetailPayroll(payroll.ID, "PAY1", "Payroll", 0, Utils.ActionNew, "") { MdiParent = parent };
+            form.Show();
+            Application.DoEvents();
+            DataGridView grid = (DataGridView)Field(form, "dataGrid");
+            Assert.Equal(new object[] { true, true }, new[] { grid["SelectCheckBox", 0].FormattedValue, grid["SelectCheckBox", 1].FormattedValue });
+
+            // The amount handler sets its own cell again; it must come back once.
+            grid["Amount", 0].Value = 120.0;
+            grid.CurrentCell = grid["SelectCheckBox", 1];
+            grid.BeginEdit(false);
+            typeof(DataGridViewCell).GetMethod("OnContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid.CurrentCell, new object[] { new DataGridViewCellEventArgs(0, 1) });
+            grid.EndEdit();
+            Assert.Equal("0", grid["SelectCheckBox", 1].Value);
+            Assert.Equal(false, grid["SelectCheckBox", 1].FormattedValue);
+
+            ((TextBox)Field(form, "payrollDescriptionTxt")).Text = "DEC";
+            Click(form, "onlySubmitBtn");
+            PAYROLLHEADER header = new ManageHeaders().getHeaderPayrolls(payroll.ID, false).Single();
+            PAYROLLDETAIL line = new ManageDetails().getPayrollDetails(header.ID).Single();
+            Assert.Equal("Maria", line.FULLNAME);
+            Assert.Equal(120.0, line.AMOUNT);
+            parent.Close();
+        }
+
+        [Fact]
         public void MainSendsAFirstTimeUserToTheChangePanelAndAResetUserToTheResetPanel()
         {
             ShippedDatabase.FreshCopy();
