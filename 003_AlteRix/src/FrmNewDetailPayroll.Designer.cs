@@ -907,9 +907,6 @@ namespace AlteRix
 
                 contractCodeTxt.Text = contractCode;
 
-                // Mono's grid throws when rows are bound while EditOnEnter puts the check box cell
-                // in edit mode; the grid is bound in EditProgrammatically and switched back below.
-                dataGrid.EditMode = DataGridViewEditMode.EditProgrammatically;
                 // set the header checkbox on the employees grid
                 
                 if (frmMode == Utils.ActionNew)
@@ -1028,7 +1025,6 @@ namespace AlteRix
                     //disable controls
                     DisableControls();
                 }
-                dataGrid.EditMode = DataGridViewEditMode.EditOnEnter;
                 SetTotalAmount();
                 if (frmMode != Utils.ActionView)
                 {
