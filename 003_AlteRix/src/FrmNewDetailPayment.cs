@@ -217,6 +217,9 @@ namespace AlteRix
                 if (frmMode == Utils.ActionNew)
                 {
                     supCategoryBindingSource.DataSource = oSupplierCategory.getSupplierCategoriesConc("AllSupCategories");
+                    // Mono's combo box, bound before its list is filled, selects no item; Windows
+                    // selects the binding source's current one.
+                    SupCategoryComboBox.SelectedIndex = supCategoryBindingSource.Position;
                     SupCatGroupBox.Visible = true;
                 }
 

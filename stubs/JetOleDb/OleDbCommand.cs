@@ -101,7 +101,23 @@ namespace System.Data.OleDb
         {
             try
             {
-                return ToSqlite().ExecuteReader(behavior);
+                // Jet's integers (Long, COUNTER) read back as Int32, SQLite's as Int64; LINQ to SQL
+                // buffers an open reader in a DataSet and then reads it back by the entity's type.
+                using (SqliteDataReader reader = ToSqlite().ExecuteReader(behavior))
+                {
+                    DataTable rows = new DataTable();
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        rows.Columns.Add(reader.GetName(i), reader.GetFieldType(i) == typeof(long) ? typeof(int) : reader.GetFieldType(i));
+                    }
+                    object[] values = new object[reader.FieldCount];
+                    while (reader.Read())
+                    {
+                        reader.GetValues(values);
+                        rows.Rows.Add(values);
+                    }
+                    return rows.CreateDataReader();
+                }
             }
             catch (SqliteException e)
             {
