@@ -957,7 +957,9 @@ namespace AlteRix
                         this.paymentDetailBindingSource.CancelEdit();
                         if (rowSel.Index > -1)
                         {
-                            this.dataGrid.Rows.Remove(rowSel);
+                            // Mono's grid takes a bound row out of the grid only and leaves its
+                            // item in the list; Windows removes the item, as the binding source does.
+                            this.paymentDetailBindingSource.RemoveAt(rowSel.Index);
                             SetTotalAmount(); 
                         }
                     }

@@ -594,6 +594,9 @@ namespace AlteRix
 		private void DisplaySupplierCategoryFilter()
 		{
 			supCategoryBindingSource.DataSource = oSupplierCategory.getSupplierCategoriesConc("AllSupCategories");
+			// Mono's combo box, bound before its list is filled, selects no item; Windows selects
+			// the binding source's current one.
+			SupCategoryComboBox.SelectedIndex = supCategoryBindingSource.Position;
 
 			SupCategoryComboBox.Enabled = true;
 			addSelectedSuppliersBtn.Enabled = true;
@@ -643,9 +646,10 @@ namespace AlteRix
 
 						if (row.Cells["SupplierCategory"].Value != null && row.Cells["SupplierCategory"].Value.ToString() != "")
 						{
-							// Value holds the category id. EditedFormattedValue goes through the
-							// column's CATNAME lookup, so the detail stores the display name.
-							newDetail.SupplierCategory = row.Cells["SupplierCategory"].EditedFormattedValue.ToString();
+							// Value holds the category id; the detail stores the category's name.
+							// Mono's combo cell formats to the id itself, not the column's CATNAME,
+							// so the name is taken from the bound supplier's category.
+							newDetail.SupplierCategory = ((SUPPLIER)row.DataBoundItem).SUPPLIERCAT.CATNAME;
 						}
 
                         newDetail.NAR1 = (string)row.Cells["NAR1"].Value;
@@ -701,7 +705,9 @@ namespace AlteRix
 		{
             try
             {
-                if (SupCategoryComboBox.SelectedValue != null)
+                // Mono's combo box also raises this when Load binds its list (Windows does not),
+                // before FillDatagrid has made the header check box.
+                if (hasFormLoad && SupCategoryComboBox.SelectedValue != null)
                 {
                     // Unticking the header fires its CheckedChanged handler, which clears every
                     // row of the old list. The new list therefore starts with the header and all

@@ -12,12 +12,16 @@ namespace AlteRix
     /// - a check box cell knows only bool values and ignores TrueValue and FalseValue, so a column
     ///   bound to the text "1"/"0" is drawn unticked and a click on it cannot be stored;
     /// - a bound cell raises CellValueChanged whenever it is set, even to the value it holds, so a
-    ///   handler that sets its own cell again (the amount columns) calls itself without end.
+    ///   handler that sets its own cell again (the amount columns) calls itself without end;
+    /// - every row shares its template's style, so the colour one row is given paints them all.
     /// </summary>
     internal static class MonoGridCells
     {
         public static void Fix(DataGridView grid)
         {
+            OwnStyleRow rowTemplate = new OwnStyleRow();
+            rowTemplate.DefaultCellStyle = grid.RowTemplate.DefaultCellStyle;
+            grid.RowTemplate = rowTemplate;
             foreach (DataGridViewColumn column in grid.Columns)
             {
                 DataGridViewCheckBoxColumn checkColumn = column as DataGridViewCheckBoxColumn;
@@ -36,6 +40,17 @@ namespace AlteRix
                     textColumn.CellTemplate = new BoundTextBoxCell();
                     textColumn.MaxInputLength = maxInputLength;
                 }
+            }
+        }
+
+        private class OwnStyleRow : DataGridViewRow
+        {
+            // As on Windows, where a row made from the template gets a copy of its style.
+            public override object Clone()
+            {
+                DataGridViewRow row = (DataGridViewRow)base.Clone();
+                row.DefaultCellStyle = new DataGridViewCellStyle(DefaultCellStyle);
+                return row;
             }
         }
 
