@@ -446,6 +446,9 @@ namespace AlteRix
                 if (SupCategoryComboBox.SelectedValue != null && paymentDetailStoreList != null && paymentDetailStoreList.Count>0)
                 {
                     int categoryID = int.Parse(SupCategoryComboBox.SelectedValue.ToString());
+                    // Mono's grid moves to the old position when the list is replaced, which fails
+                    // past the end of a shorter list; Windows keeps the position within the list.
+                    paymentDetailBindingSource.Position = 0;
                     if (categoryID == 0)
                     {
                         paymentDetailBindingSource.DataSource = paymentDetailStoreList;

@@ -668,6 +668,9 @@ namespace AlteRix
 				displayHistory = true;
 			}
 
+			// Mono's grid moves to the old position when the list is replaced, which fails past
+			// the end of a shorter list; Windows keeps the position within the list.
+			paymentHeaderBindingSource.Position = 0;
 			if (FilterIndex == 1)
 			{
 				paymentHeaderBindingSource.DataSource = oHeaders.getHeaderPaymentsLastMonthByCode(ContractCode, displayHistory);
@@ -702,6 +705,9 @@ namespace AlteRix
                 displayHistory = true;
             }
 
+            // Mono's grid moves to the old position when the list is replaced, which fails past
+            // the end of a shorter list; Windows keeps the position within the list.
+            paymentHeaderBindingSource.Position = 0;
             if (FilterIndex == 1)
             {
                 paymentHeaderBindingSource.DataSource = oHeaders.getHeaderPaymentsLastMonth(ContractID, displayHistory);
