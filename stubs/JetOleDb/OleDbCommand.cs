@@ -1,7 +1,8 @@
 // Stand-in for the Jet OLE DB provider (System.Data.OleDb) over SQLite: the command. It takes
 // Jet SQL as the program sends it and hands SQLite its equivalent: "?" markers bound in the
 // order of the parameters, SELECT @@IDENTITY, SELECT TOP n, Jet's DDL (COUNTER, DEFAULT Date(), ALTER TABLE
-// ... ADD/DROP CONSTRAINT), dates as Jet keeps them, and Jet's wording of a missing table.
+// ... ADD/DROP CONSTRAINT), dates as Jet keeps them, integers read back as Jet's 32-bit ones, and
+// Jet's wording of a missing table.
 using System.Data.Common;
 using System.Globalization;
 using System.Text;

@@ -142,6 +142,39 @@ namespace AlteRix.Tests
         }
 
         [Fact]
+        public void PaymentBatchOpensWithTheContractsSuppliersAndSavesTheOnesLeftOnIt()
+        {
+            ShippedDatabase.FreshCopy();
+            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            Utils.wUser = "HOST\\ANNA";
+            ManageContracts contracts = new ManageContracts();
+            CONTRACT payments = new CONTRACT { CODE = "SUP1", DESCRIPTION = "Payments", ACCOUNT = "GR7001701230000000012345678", CONTRACTTYPEID = Utils.CONTRACTTYPEFORSUPPLIERS, CURRENCYID = 1 };
+            contracts.InsertToDB(payments);
+            SUPPLIERCAT rent = new SUPPLIERCAT { CATNAME = "Rent", ACTIVE = 1 };
+            new ManageSupplierCategory(contracts.getDB()).InsertToDB(rent);
+            ManageSuppliers suppliers = new ManageSuppliers(contracts.getDB());
+            suppliers.InsertToDB(new SUPPLIER { FULLNAME = "Power Co", ACCOUNT = "GR1301701250000000098765432", AMOUNT = 150.5, CONTRACT = payments, ACTIVE = 1, SUPPLIERCAT = rent });
+            suppliers.InsertToDB(new SUPPLIER { FULLNAME = "Water Co", ACCOUNT = "GR1301701250000000098765432", AMOUNT = 45.2, CONTRACT = payments, ACTIVE = 1, SUPPLIERCAT = rent });
+            contracts.SubmitChanges();
+
+            Utils.culture = new CultureInfo("en-US", false);
+            Form parent = new Form { IsMdiContainer = true };
+            parent.Show();
+            FrmNewDetailPayment form = new FrmNewDetailPayment(payments.ID, payments.CODE, payments.DESCRIPTION, 0, Utils.ActionNew, "") { MdiParent = parent };
+            form.Show();
+            Application.DoEvents();
+            DataGridView grid = (DataGridView)Field(form, "dataGrid");
+            Assert.Equal(new[] { "Rent", "Rent" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["SupplierCategory"].Value));
+
+            grid.Rows[0].Selected = true;
+            Click(form, "toolStripMinusBtn");
+            ((TextBox)Field(form, "paymentDescriptionTxt")).Text = "MAY";
+            Click(form, "onlySubmitBtn");
+            Assert.Equal(new[] { "Water Co" }, new ManageDetails().getPaymentDetails(new ManageHeaders().getAllHeaderPayments(payments.ID).Single().ID).Select(d => d.FULLNAME));
+            parent.Close();
+        }
+
+        [Fact]
         public void SupplierCategoryWithABadNameIsRefusedAndAGoodOneSaved()
         {
             ShippedDatabase.FreshCopy();
