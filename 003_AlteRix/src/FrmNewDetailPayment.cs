@@ -217,6 +217,9 @@ namespace AlteRix
                 if (frmMode == Utils.ActionNew)
                 {
                     supCategoryBindingSource.DataSource = oSupplierCategory.getSupplierCategoriesConc("AllSupCategories");
+                    // Mono's combo box, bound before its list is filled, selects no item; Windows
+                    // selects the binding source's current one.
+                    SupCategoryComboBox.SelectedIndex = supCategoryBindingSource.Position;
                     SupCatGroupBox.Visible = true;
                 }
 
@@ -443,6 +446,9 @@ namespace AlteRix
                 if (SupCategoryComboBox.SelectedValue != null && paymentDetailStoreList != null && paymentDetailStoreList.Count>0)
                 {
                     int categoryID = int.Parse(SupCategoryComboBox.SelectedValue.ToString());
+                    // Mono's grid moves to the old position when the list is replaced, which fails
+                    // past the end of a shorter list; Windows keeps the position within the list.
+                    paymentDetailBindingSource.Position = 0;
                     if (categoryID == 0)
                     {
                         paymentDetailBindingSource.DataSource = paymentDetailStoreList;
@@ -954,7 +960,9 @@ namespace AlteRix
                         this.paymentDetailBindingSource.CancelEdit();
                         if (rowSel.Index > -1)
                         {
-                            this.dataGrid.Rows.Remove(rowSel);
+                            // Mono's grid takes a bound row out of the grid only and leaves its
+                            // item in the list; Windows removes the item, as the binding source does.
+                            this.paymentDetailBindingSource.RemoveAt(rowSel.Index);
                             SetTotalAmount(); 
                         }
                     }

@@ -1,7 +1,8 @@
 // Stand-in for the Jet OLE DB provider (System.Data.OleDb) over SQLite: the command. It takes
 // Jet SQL as the program sends it and hands SQLite its equivalent: "?" markers bound in the
 // order of the parameters, SELECT @@IDENTITY, SELECT TOP n, Jet's DDL (COUNTER, DEFAULT Date(), ALTER TABLE
-// ... ADD/DROP CONSTRAINT), dates as Jet keeps them, and Jet's wording of a missing table.
+// ... ADD/DROP CONSTRAINT), dates as Jet keeps them, integers read back as Jet's 32-bit ones, and
+// Jet's wording of a missing table.
 using System.Data.Common;
 using System.Globalization;
 using System.Text;
@@ -101,7 +102,23 @@ namespace System.Data.OleDb
         {
             try
             {
-                return ToSqlite().ExecuteReader(behavior);
+                // Jet's integers (Long, COUNTER) read back as Int32, SQLite's as Int64; LINQ to SQL
+                // buffers an open reader in a DataSet and then reads it back by the entity's type.
+                using (SqliteDataReader reader = ToSqlite().ExecuteReader(behavior))
+                {
+                    DataTable rows = new DataTable();
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        rows.Columns.Add(reader.GetName(i), reader.GetFieldType(i) == typeof(long) ? typeof(int) : reader.GetFieldType(i));
+                    }
+                    object[] values = new object[reader.FieldCount];
+                    while (reader.Read())
+                    {
+                        reader.GetValues(values);
+                        rows.Rows.Add(values);
+                    }
+                    return rows.CreateDataReader();
+                }
             }
             catch (SqliteException e)
             {
