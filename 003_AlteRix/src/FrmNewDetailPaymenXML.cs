@@ -32,7 +32,7 @@ namespace AlteRix
         private StringReader myReader;
         private Font printFont;
         private int PageNumber = 0;
-        private FrmSupplierAddList addNewSuppliers;
+        private FrmSupplierAddListXML addNewSuppliers;
 
         private SortableBindingList<AlteRix.DataLayer.PaymentDetailObject> paymentDetailStoreList;
 
@@ -199,6 +199,9 @@ namespace AlteRix
                 if (frmMode == Utils.ActionNew)
                 {
                     this.supCategoryBindingSource.DataSource = oSupplierCategory.getSupplierCategoriesConc("AllSupCategories");
+                    // Mono's combo box drops its selection when its list is replaced; it is set
+                    // back to the list's position, as Windows keeps it.
+                    SupCategoryComboBox.SelectedIndex = supCategoryBindingSource.Position;
                     SupCatGroupBox.Visible = true;
                 }
                 dataGrid.Columns["SupplierCategory"].Visible = true;
@@ -448,7 +451,9 @@ namespace AlteRix
         {
              try
             {
-                if (SupCategoryComboBox.SelectedValue != null && paymentDetailStoreList.Count>0)
+                // Mono's combo box reports a new selection when Load first sets its list, before
+                // FillDatagrid has made the grid's list.
+                if (SupCategoryComboBox.SelectedValue != null && paymentDetailStoreList != null && paymentDetailStoreList.Count>0)
                 {
                     int supCatID = int.Parse(SupCategoryComboBox.SelectedValue.ToString());
 
@@ -991,7 +996,7 @@ namespace AlteRix
 
         private void toolStripButtonAddNew_Click(object sender, EventArgs e)
         {
-            addNewSuppliers = new FrmSupplierAddList(contractID, paymentHeaderID);
+            addNewSuppliers = new FrmSupplierAddListXML(contractID, paymentHeaderID);
             addNewSuppliers.Owner = this;
             addNewSuppliers.ShowDialog();
         }

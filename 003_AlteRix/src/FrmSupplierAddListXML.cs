@@ -604,6 +604,9 @@ namespace AlteRix
         {
             // FillDatagrid reads an ID of 0 from this list as "all categories".
             this.supCategoryBindingSource.DataSource = oSupplierCategory.getSupplierCategoriesConc("AllSupCategories");
+            // Mono's combo box drops its selection when its list is replaced; it is set back to the
+            // list's position, as Windows keeps it.
+            SupCategoryComboBox.SelectedIndex = supCategoryBindingSource.Position;
 
             SupCategoryComboBox.Enabled = true;
             addSelectedSuppliersBtn.Enabled = true;
@@ -655,7 +658,7 @@ namespace AlteRix
                 }
                 if (newObjSuppliers.Count > 0)
                 {
-                    ((FrmNewDetailPayment)Owner).addingRowsToDatagrid();
+                    ((FrmNewDetailPaymenXML)Owner).addingRowsToDatagrid();
                     Close();
                 }
                 else
