@@ -38,6 +38,22 @@ namespace AlteRix.Tests
         /// </summary>
         private void Click(Form form, string name)
         {
+            ClosingBoxes(() =>
+            {
+                object item = Field(form, name);
+                if (item is ToolStripItem)
+                {
+                    ((ToolStripItem)item).PerformClick();
+                }
+                else
+                {
+                    ((Button)item).PerformClick();
+                }
+            });
+        }
+
+        private void ClosingBoxes(Action action)
+        {
             Timer closer = new Timer { Interval = 100 };
             closer.Tick += (s, e) =>
             {
@@ -48,15 +64,7 @@ namespace AlteRix.Tests
                 }
             };
             closer.Start();
-            object item = Field(form, name);
-            if (item is ToolStripItem)
-            {
-                ((ToolStripItem)item).PerformClick();
-            }
-            else
-            {
-                ((Button)item).PerformClick();
-            }
+            action();
             closer.Stop();
             Application.DoEvents();
         }
@@ -159,6 +167,61 @@ namespace AlteRix.Tests
             SUPPLIERCAT saved = new ManageSupplierCategory().getAllSupplierCategories().Single();
             Assert.Equal("Rent", saved.CATNAME);
             Assert.Equal(1, saved.ACTIVE);
+        }
+
+        [Fact]
+        public void XmlPaymentBatchListsTheContractsSuppliersTakesOneBackFromItsPickListAndIsSaved()
+        {
+            ShippedDatabase.FreshCopy();
+            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            ManageContracts contracts = new ManageContracts();
+            CONTRACT payments = new CONTRACT { CODE = "SUP2", DESCRIPTION = "Payments", ACCOUNT = "GR7001701230000000012345678", CONTRACTTYPEID = Utils.CONTRACTTYPEFORSUPPLIERS, CURRENCYID = 1 };
+            contracts.InsertToDB(payments);
+            ManageSuppliers suppliers = new ManageSuppliers(contracts.getDB());
+            suppliers.InsertToDB(new SUPPLIER { FULLNAME = "Power Co", ACCOUNT = "GR1301701250000000098765432", AMOUNT = 40, CONTRACT = payments, ACTIVE = 1 });
+            suppliers.InsertToDB(new SUPPLIER { FULLNAME = "Water Co", ACCOUNT = "GR7001701230000000012345678", AMOUNT = 25, CONTRACT = payments, ACTIVE = 1 });
+            contracts.SubmitChanges();
+
+            Utils.culture = new CultureInfo("en-US", false);
+            Form parent = new Form { IsMdiContainer = true };
+            parent.Show();
+            FrmNewDetailPaymenXML form = new FrmNewDetailPaymenXML(payments.ID, "SUP2", "Payments", 0, Utils.ActionNew, "") { MdiParent = parent };
+            Timer picker = new Timer { Interval = 100 };
+            picker.Tick += (s, e) =>
+            {
+                Form list = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is FrmSupplierAddList || f is FrmSupplierAddListXML);
+                if (list != null)
+                {
+                    picker.Stop();
+                    if (!(list is FrmSupplierAddListXML))
+                    {
+                        list.Close();
+                        return;
+                    }
+                    DataGridView offered = (DataGridView)Field(list, "dataGrid");
+                    offered.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["FullName"].Value == "Water Co").Cells["SelectCheckBox"].Value = true;
+                    Click(list, "addSelectedSuppliersBtn");
+                }
+            };
+            ClosingBoxes(form.Show);
+            DataGridView grid = (DataGridView)Field(form, "dataGrid");
+            Assert.Equal(2, grid.RowCount);
+
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["FullName"].Value == "Water Co").Selected = true;
+            Click(form, "toolStripMinusBtn");
+            Assert.Equal(1, grid.RowCount);
+            picker.Start();
+            Click(form, "toolStripButtonAddNew");
+            Assert.Equal(2, grid.RowCount);
+
+            ((TextBox)Field(form, "paymentDescriptionTxt")).Text = "MARCH SUPPLIERS";
+            Click(form, "onlySubmitBtn");
+            Assert.Empty(captions);
+            PAYMENTHEADER saved = new ManageHeaders().getHeaderPayments(payments.ID, false).Single();
+            Assert.Equal("MARCH SUPPLIERS", saved.DESCRIPTION);
+            Assert.Equal(new[] { "Power Co:40", "Water Co:25" }, new ManageDetails().getPaymentDetails(saved.ID).Select(d => d.FULLNAME + ":" + d.AMOUNT).OrderBy(t => t));
+            parent.Close();
         }
 
         [Fact]
