@@ -1118,6 +1118,7 @@ namespace AlteRix
         {
             try
             {
+                ChkPGPKeys();
                 if (!checkForUnSaveChanges())
                 {
                     CloseFirstForm();
@@ -1145,6 +1146,7 @@ namespace AlteRix
         {
             try
             {
+                ChkPGPKeys();
                 if (!checkForUnSaveChanges())
                 {
                     CloseFirstForm();

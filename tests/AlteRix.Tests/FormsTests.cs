@@ -327,6 +327,31 @@ namespace AlteRix.Tests
         }
 
         [Fact]
+        public void XmlPayrollsOpenOnlyOnceBothPgpKeyFilesAreFound()
+        {
+            ShippedDatabase.FreshCopy();
+            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            Utils.culture = new CultureInfo("en-US", false);
+            Main main = new Main();
+            main.Show();
+            Application.DoEvents();
+            string bankKey = System.IO.Path.Combine(Environment.CurrentDirectory, Properties.Settings.Default.BankPGPPublicKeyName);
+            System.IO.File.Delete(bankKey);
+            Properties.Settings.Default["UserPGPPrivateKeyPath"] = "";
+            MethodInfo payrollXml = typeof(Main).GetMethod("payrollXMLToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            ClosingBoxes(() => payrollXml.Invoke(main, new object[] { null, EventArgs.Empty }));
+            Assert.Empty(main.MdiChildren);
+            Assert.Contains(Utils.appName + " - " + Utils.GetResourceValue("CaptionSystemError"), captions);
+
+            System.IO.File.WriteAllText(bankKey, "bank key");
+            Properties.Settings.Default["UserPGPPrivateKeyPath"] = System.IO.Path.GetTempFileName();
+            ClosingBoxes(() => payrollXml.Invoke(main, new object[] { null, EventArgs.Empty }));
+            Assert.IsType<FrmNewHeaderPayrollXML>(main.MdiChildren.Single());
+            main.Close();
+            System.IO.File.Delete(bankKey);
+        }
+
+        [Fact]
         public void MainSendsAFirstTimeUserToTheChangePanelAndAResetUserToTheResetPanel()
         {
             ShippedDatabase.FreshCopy();
