@@ -456,6 +456,9 @@ namespace AlteRix
                 if (SupCategoryComboBox.SelectedValue != null && paymentDetailStoreList != null && paymentDetailStoreList.Count>0)
                 {
                     int supCatID = int.Parse(SupCategoryComboBox.SelectedValue.ToString());
+                    // Mono's grid moves to the old position when the list is replaced, which fails
+                    // past the end of a shorter list; Windows keeps the position within the list.
+                    paymentDetailBindingSource.Position = 0;
 
                     if (supCatID == 0)
                     {
@@ -981,7 +984,9 @@ namespace AlteRix
                         this.paymentDetailBindingSource.CancelEdit();
                         if (row.Index > -1)
                         {
-                            this.dataGrid.Rows.Remove(row);
+                            // Mono's grid takes a bound row out of the grid only and leaves its
+                            // item in the list; Windows removes the item, as the binding source does.
+                            this.paymentDetailBindingSource.RemoveAt(row.Index);
                             SetTotalAmount();
                         }
                     }

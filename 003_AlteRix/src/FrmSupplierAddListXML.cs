@@ -644,10 +644,12 @@ namespace AlteRix
                         // A supplier with a zero default amount is marked CheckedDefault "0".
                         if (defaultObjDetail.DefaultAmount == 0)
                             defaultObjDetail.CheckedDefault = "0";
-                        // This stores the category's display name (CATNAME through the combo
-                        // column), not its ID. It is set only when the row has a category ID.
+                        // This stores the category's display name, not its ID. It is set only
+                        // when the row has a category ID. Mono's combo cell formats to the id
+                        // itself, not the column's CATNAME, so the name is taken from the bound
+                        // supplier's category.
                         if (myrow.Cells["SupplierCategory"].Value != null && myrow.Cells["SupplierCategory"].Value.ToString() != "")
-                            defaultObjDetail.SupplierCategory = myrow.Cells["SupplierCategory"].EditedFormattedValue.ToString();
+                            defaultObjDetail.SupplierCategory = ((SUPPLIER)myrow.DataBoundItem).SUPPLIERCAT.CATNAME;
                         defaultObjDetail.NAR1 = (string)myrow.Cells["NAR1"].Value;
                         defaultObjDetail.NAR2 = (string)myrow.Cells["NAR2"].Value;
                         defaultObjDetail.NAR3 = (string)myrow.Cells["NAR3"].Value;
