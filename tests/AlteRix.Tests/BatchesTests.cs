@@ -28,14 +28,6 @@ namespace AlteRix.Tests
             Utils.wUser = "HOST\\ANNA";
         }
 
-        /// <summary>A fresh shipped database brought to version 101, as at the program's start.</summary>
-        private static void StartedDatabase()
-        {
-            ShippedDatabase.FreshCopy();
-            bool offLine = false;
-            new UpgradeDB().Init_UpgradeDB(ref offLine);
-        }
-
         private static CONTRACT NewContract(string code, int type)
         {
             ManageContracts contracts = new ManageContracts();
@@ -65,7 +57,7 @@ namespace AlteRix.Tests
         [Fact]
         public void ContractTypesAreListedAndAPaymentContractGoesWithItsSuppliersBatchesAndSerials()
         {
-            StartedDatabase();
+            ShippedDatabase.Started();
             List<ContractTypeObject> types = (List<ContractTypeObject>)new ManageContractTypes(new ManageContracts().getDB()).getContractTypesCustom();
             Assert.Equal(new[] { "M", "P" }, types.Select(t => t.NAME).ToArray());
             Assert.Equal(new[] { Utils.CONTRACTTYPEFOREMPLOYEES, Utils.CONTRACTTYPEFORSUPPLIERS }, types.Select(t => t.ID).ToArray());
@@ -106,7 +98,7 @@ namespace AlteRix.Tests
         [Fact]
         public void PaymentBatchListsTheContractsActiveSuppliersByCategoryAndKeepsAnAccountChange()
         {
-            StartedDatabase();
+            ShippedDatabase.Started();
             CONTRACT contract = NewContract("2001", Utils.CONTRACTTYPEFORSUPPLIERS);
             ManageSupplierCategory categories = new ManageSupplierCategory();
             SUPPLIERCAT office = new SUPPLIERCAT { CATNAME = "OFFICE", ACTIVE = 1 };
@@ -138,7 +130,7 @@ namespace AlteRix.Tests
         [Fact]
         public void PayrollTextExportDecryptsBackToItsHeaderAndLines()
         {
-            StartedDatabase();
+            ShippedDatabase.Started();
             CONTRACT contract = NewContract("1001", Utils.CONTRACTTYPEFOREMPLOYEES);
             int headerID = NewPayrollBatch(contract.ID);
 
@@ -157,7 +149,7 @@ namespace AlteRix.Tests
         [Fact]
         public void PaymentTextExportCarriesTheNarratives()
         {
-            StartedDatabase();
+            ShippedDatabase.Started();
             CONTRACT contract = NewContract("2001", Utils.CONTRACTTYPEFORSUPPLIERS);
             ManageHeaders headers = new ManageHeaders();
             PAYMENTHEADER header = new PAYMENTHEADER { CONTRACTID = contract.ID, PAYDATE = PayDate, DESCRIPTION = "MARCH", ACTIVE = 1, STATUS = Utils.StatusProcess };
@@ -178,7 +170,7 @@ namespace AlteRix.Tests
         [Fact]
         public void FileSerialNumberIsTheLastOneOfTheContractOnTheValueDate()
         {
-            StartedDatabase();
+            ShippedDatabase.Started();
             CONTRACT contract = NewContract("1001", Utils.CONTRACTTYPEFOREMPLOYEES);
             CONTRACT other = NewContract("1002", Utils.CONTRACTTYPEFOREMPLOYEES);
             ManageFileSerialNo serials = new ManageFileSerialNo();
@@ -202,7 +194,7 @@ namespace AlteRix.Tests
         [Fact]
         public void PrintedPayrollBatchShowsItsLinesAndSum()
         {
-            StartedDatabase();
+            ShippedDatabase.Started();
             CONTRACT contract = NewContract("1001", Utils.CONTRACTTYPEFOREMPLOYEES);
             int headerID = NewPayrollBatch(contract.ID);
 

@@ -24,13 +24,26 @@ namespace AlteRix.Tests
 
         private static T Open<T>() where T : Form, new()
         {
+            return Open(new T());
+        }
+
+        /// <summary>Shows the form as Main shows its screens: a child of an MDI window.</summary>
+        private static T Open<T>(T child) where T : Form
+        {
             Utils.culture = new CultureInfo("en-US", false);
             Form parent = new Form { IsMdiContainer = true };
             parent.Show();
-            T child = new T { MdiParent = parent };
+            child.MdiParent = parent;
             child.Show();
             Application.DoEvents();
             return child;
+        }
+
+        private static CONTRACT NewContract(ManageContracts contracts, string code, int contractTypeID)
+        {
+            CONTRACT contract = new CONTRACT { CODE = code, DESCRIPTION = "Contract " + code, ACCOUNT = "GR7001701230000000012345678", CONTRACTTYPEID = contractTypeID, CURRENCYID = 1 };
+            contracts.InsertToDB(contract);
+            return contract;
         }
 
         /// <summary>
@@ -78,11 +91,9 @@ namespace AlteRix.Tests
         [Fact]
         public void EmployeesOfTheChosenContractAreAddedRefusedEditedRemovedAndSaved()
         {
-            ShippedDatabase.FreshCopy();
-            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            ShippedDatabase.Started();
             ManageContracts contracts = new ManageContracts();
-            CONTRACT payroll = new CONTRACT { CODE = "PAY1", DESCRIPTION = "Payroll", ACCOUNT = "GR7001701230000000012345678", CONTRACTTYPEID = Utils.CONTRACTTYPEFOREMPLOYEES, CURRENCYID = 1 };
-            contracts.InsertToDB(payroll);
+            CONTRACT payroll = NewContract(contracts, "PAY1", Utils.CONTRACTTYPEFOREMPLOYEES);
             ManageEmployees employees = new ManageEmployees(contracts.getDB());
             employees.InsertToDB(new EMPLOYEE { FULLNAME = "Maria", ACCOUNT = "GR7001701230000000012345678", AMOUNT = 10, CONTRACT = payroll, ACTIVE = 1 });
             contracts.SubmitChanges();
@@ -115,15 +126,12 @@ namespace AlteRix.Tests
             Assert.Equal(new[] { "Nikos Georgiou" }, new ManageEmployees().getAllEmployeesByContract(payroll.ID).Select(e => e.FULLNAME));
         }
 
-        private bool offLine;
-
         [Fact]
         public void SupplierNeedsValidNarrativesAndACategoryAndIsSavedWithIt()
         {
-            ShippedDatabase.FreshCopy();
-            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            ShippedDatabase.Started();
             ManageContracts contracts = new ManageContracts();
-            contracts.InsertToDB(new CONTRACT { CODE = "SUP1", DESCRIPTION = "Payments", ACCOUNT = "GR7001701230000000012345678", CONTRACTTYPEID = Utils.CONTRACTTYPEFORSUPPLIERS, CURRENCYID = 1 });
+            NewContract(contracts, "SUP1", Utils.CONTRACTTYPEFORSUPPLIERS);
             ManageSupplierCategory categories = new ManageSupplierCategory(contracts.getDB());
             SUPPLIERCAT rent = new SUPPLIERCAT { CATNAME = "Rent", ACTIVE = 1 };
             categories.InsertToDB(rent);
@@ -152,12 +160,10 @@ namespace AlteRix.Tests
         [Fact]
         public void PaymentBatchOpensWithTheContractsSuppliersAndSavesTheOnesLeftOnIt()
         {
-            ShippedDatabase.FreshCopy();
-            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            ShippedDatabase.Started();
             Utils.wUser = "HOST\\ANNA";
             ManageContracts contracts = new ManageContracts();
-            CONTRACT payments = new CONTRACT { CODE = "SUP1", DESCRIPTION = "Payments", ACCOUNT = "GR7001701230000000012345678", CONTRACTTYPEID = Utils.CONTRACTTYPEFORSUPPLIERS, CURRENCYID = 1 };
-            contracts.InsertToDB(payments);
+            CONTRACT payments = NewContract(contracts, "SUP1", Utils.CONTRACTTYPEFORSUPPLIERS);
             SUPPLIERCAT rent = new SUPPLIERCAT { CATNAME = "Rent", ACTIVE = 1 };
             new ManageSupplierCategory(contracts.getDB()).InsertToDB(rent);
             ManageSuppliers suppliers = new ManageSuppliers(contracts.getDB());
@@ -165,12 +171,8 @@ namespace AlteRix.Tests
             suppliers.InsertToDB(new SUPPLIER { FULLNAME = "Water Co", ACCOUNT = "GR1301701250000000098765432", AMOUNT = 45.2, CONTRACT = payments, ACTIVE = 1, SUPPLIERCAT = rent });
             contracts.SubmitChanges();
 
-            Utils.culture = new CultureInfo("en-US", false);
-            Form parent = new Form { IsMdiContainer = true };
-            parent.Show();
-            FrmNewDetailPayment form = new FrmNewDetailPayment(payments.ID, payments.CODE, payments.DESCRIPTION, 0, Utils.ActionNew, "") { MdiParent = parent };
-            form.Show();
-            Application.DoEvents();
+            FrmNewDetailPayment form = Open(new FrmNewDetailPayment(payments.ID, payments.CODE, payments.DESCRIPTION, 0, Utils.ActionNew, ""));
+            Form parent = form.MdiParent;
             DataGridView grid = (DataGridView)Field(form, "dataGrid");
             Assert.Equal(new[] { "Rent", "Rent" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["SupplierCategory"].Value));
 
@@ -185,8 +187,7 @@ namespace AlteRix.Tests
         [Fact]
         public void SupplierCategoryWithABadNameIsRefusedAndAGoodOneSaved()
         {
-            ShippedDatabase.FreshCopy();
-            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            ShippedDatabase.Started();
             FrmSupplierCategory form = Open<FrmSupplierCategory>();
             DataGridView grid = form.dataGrid;
             Click(form, "bindingNavigatorAddNewItem");
@@ -205,20 +206,15 @@ namespace AlteRix.Tests
         [Fact]
         public void XmlPaymentBatchListsTheContractsSuppliersTakesOneBackFromItsPickListAndIsSaved()
         {
-            ShippedDatabase.FreshCopy();
-            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            ShippedDatabase.Started();
             ManageContracts contracts = new ManageContracts();
-            CONTRACT payments = new CONTRACT { CODE = "SUP2", DESCRIPTION = "Payments", ACCOUNT = "GR7001701230000000012345678", CONTRACTTYPEID = Utils.CONTRACTTYPEFORSUPPLIERS, CURRENCYID = 1 };
-            contracts.InsertToDB(payments);
+            CONTRACT payments = NewContract(contracts, "SUP2", Utils.CONTRACTTYPEFORSUPPLIERS);
             ManageSuppliers suppliers = new ManageSuppliers(contracts.getDB());
             suppliers.InsertToDB(new SUPPLIER { FULLNAME = "Power Co", ACCOUNT = "GR1301701250000000098765432", AMOUNT = 40, CONTRACT = payments, ACTIVE = 1 });
             suppliers.InsertToDB(new SUPPLIER { FULLNAME = "Water Co", ACCOUNT = "GR7001701230000000012345678", AMOUNT = 25, CONTRACT = payments, ACTIVE = 1 });
             contracts.SubmitChanges();
 
-            Utils.culture = new CultureInfo("en-US", false);
-            Form parent = new Form { IsMdiContainer = true };
-            parent.Show();
-            FrmNewDetailPaymenXML form = new FrmNewDetailPaymenXML(payments.ID, "SUP2", "Payments", 0, Utils.ActionNew, "") { MdiParent = parent };
+            FrmNewDetailPaymenXML form = new FrmNewDetailPaymenXML(payments.ID, payments.CODE, payments.DESCRIPTION, 0, Utils.ActionNew, "");
             Timer picker = new Timer { Interval = 100 };
             picker.Tick += (s, e) =>
             {
@@ -236,7 +232,8 @@ namespace AlteRix.Tests
                     Click(list, "addSelectedSuppliersBtn");
                 }
             };
-            ClosingBoxes(form.Show);
+            ClosingBoxes(() => Open(form));
+            Form parent = form.MdiParent;
             DataGridView grid = (DataGridView)Field(form, "dataGrid");
             Assert.Equal(2, grid.RowCount);
 
@@ -260,8 +257,7 @@ namespace AlteRix.Tests
         [Fact]
         public void UsersRefuseBadAndTwiceNamedWindowsUsersAndKeepTheNewUserAccessCheck()
         {
-            ShippedDatabase.FreshCopy();
-            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            ShippedDatabase.Started();
             Utils.wUser = "HOST\\ANNA";
             new HandleUser("ourpass").StoreUserPwd("Secret-1");
 
@@ -289,22 +285,16 @@ namespace AlteRix.Tests
         [Fact]
         public void PayrollLinesShowTheirTickAndAClickedOffLineIsLeftOutOfTheSavedBatch()
         {
-            ShippedDatabase.FreshCopy();
-            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            ShippedDatabase.Started();
             ManageContracts contracts = new ManageContracts();
-            CONTRACT payroll = new CONTRACT { CODE = "PAY1", DESCRIPTION = "Payroll", ACCOUNT = "GR7001701230000000012345678", CONTRACTTYPEID = Utils.CONTRACTTYPEFOREMPLOYEES, CURRENCYID = 1 };
-            contracts.InsertToDB(payroll);
+            CONTRACT payroll = NewContract(contracts, "PAY1", Utils.CONTRACTTYPEFOREMPLOYEES);
             ManageEmployees employees = new ManageEmployees(contracts.getDB());
             employees.InsertToDB(new EMPLOYEE { FULLNAME = "Maria", ACCOUNT = "GR7001701230000000012345678", AMOUNT = 100, CONTRACT = payroll, ACTIVE = 1 });
             employees.InsertToDB(new EMPLOYEE { FULLNAME = "Nikos", ACCOUNT = "GR1301701250000000098765432", AMOUNT = 50, CONTRACT = payroll, ACTIVE = 1 });
             contracts.SubmitChanges();
 
-            Utils.culture = new CultureInfo("en-US", false);
-            Form parent = new Form { IsMdiContainer = true };
-            parent.Show();
-            FrmNewDetailPayroll form = new FrmNewDetailPayroll(payroll.ID, "PAY1", "Payroll", 0, Utils.ActionNew, "") { MdiParent = parent };
-            form.Show();
-            Application.DoEvents();
+            FrmNewDetailPayroll form = Open(new FrmNewDetailPayroll(payroll.ID, payroll.CODE, payroll.DESCRIPTION, 0, Utils.ActionNew, ""));
+            Form parent = form.MdiParent;
             DataGridView grid = (DataGridView)Field(form, "dataGrid");
             Assert.Equal(new object[] { true, true }, new[] { grid["SelectCheckBox", 0].FormattedValue, grid["SelectCheckBox", 1].FormattedValue });
 
@@ -329,8 +319,7 @@ namespace AlteRix.Tests
         [Fact]
         public void XmlPayrollsOpenOnlyOnceBothPgpKeyFilesAreFound()
         {
-            ShippedDatabase.FreshCopy();
-            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            ShippedDatabase.Started();
             Utils.culture = new CultureInfo("en-US", false);
             Main main = new Main();
             main.Show();
@@ -354,8 +343,7 @@ namespace AlteRix.Tests
         [Fact]
         public void MainSendsAFirstTimeUserToTheChangePanelAndAResetUserToTheResetPanel()
         {
-            ShippedDatabase.FreshCopy();
-            new UpgradeDB().Init_UpgradeDB(ref offLine);
+            ShippedDatabase.Started();
             Utils.wUser = "HOST\\ANNA";
             Main main = new Main();
             main.Show();

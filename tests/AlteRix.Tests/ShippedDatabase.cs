@@ -30,5 +30,13 @@ namespace AlteRix.Tests
             ((IList)typeof(UpgradeDB).GetField("VersionList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
             return copy;
         }
+
+        /// <summary>A fresh copy brought to version 101, as at the program's start.</summary>
+        public static void Started()
+        {
+            FreshCopy();
+            bool offLine = false;
+            new UpgradeDB().Init_UpgradeDB(ref offLine);
+        }
     }
 }
