@@ -8,12 +8,13 @@ namespace AlteRix
 {
     /// <summary>
     /// Cells for the grids under Mono (Utils.FixFormWindowProperties hands them to each grid of a
-    /// child form), where two things differ from Windows:
+    /// child form), where these differ from Windows:
     /// - a check box cell knows only bool values and ignores TrueValue and FalseValue, so a column
     ///   bound to the text "1"/"0" is drawn unticked and a click on it cannot be stored;
     /// - a bound cell raises CellValueChanged whenever it is set, even to the value it holds, so a
     ///   handler that sets its own cell again (the amount columns) calls itself without end;
     /// - every row shares its template's style, so the colour one row is given paints them all.
+    /// Rows bound before the form's Load are made again with these cells.
     /// </summary>
     internal static class MonoGridCells
     {
@@ -41,7 +42,6 @@ namespace AlteRix
                     textColumn.MaxInputLength = maxInputLength;
                 }
             }
-            // Rows bound before the form's Load keep the cells they were made with; they are made again.
             if (grid.Rows.Count > 0 && grid.DataSource is BindingSource)
             {
                 ((BindingSource)grid.DataSource).ResetBindings(false);
