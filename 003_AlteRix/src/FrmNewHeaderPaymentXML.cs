@@ -641,6 +641,9 @@ namespace AlteRix
                 includeHistory = true;
             }
 
+            // Mono's grid moves to the old position when the list is replaced, which fails past
+            // the end of a shorter list; Windows keeps the position within the list.
+            paymentHeaderBindingSource.Position = 0;
             if (FilterIndex == 1)//Filter by last month
             {
                 paymentHeaderBindingSource.DataSource = oHeaders.getHeaderPaymentsLastMonthByCode(ContractCode, includeHistory); 
@@ -676,6 +679,8 @@ namespace AlteRix
                 includeHistory = true;
             }
 
+            // As above: Mono's grid would stay past the end of a shorter list.
+            paymentHeaderBindingSource.Position = 0;
             if (FilterIndex == 1)
             {
                 paymentHeaderBindingSource.DataSource = oHeaders.getHeaderPaymentsLastMonth(ContractID, includeHistory); 

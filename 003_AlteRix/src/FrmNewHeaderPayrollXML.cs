@@ -1422,6 +1422,9 @@ namespace AlteRix
             if (displayHistorychkBox.Checked)
                 all = true;
 
+            // Mono's grid moves to the old position when the list is replaced, which fails past
+            // the end of a shorter list; Windows keeps the position within the list.
+            payrollHeaderBindingSource.Position = 0;
             if (FilterIndex == 1) //Filter Last Month
                 payrollHeaderBindingSource.DataSource = oHeaders.getHeaderPayrollsLastMonthByCode(ContractCode, all);
             else if (FilterIndex == 2) // Filter top 10 payroll
@@ -1444,6 +1447,8 @@ namespace AlteRix
         {            
             bool all = displayHistorychkBox.Checked;
 
+            // As above: Mono's grid would stay past the end of a shorter list.
+            payrollHeaderBindingSource.Position = 0;
             if (FilterIndex == 1) //Filter Last Month
                 payrollHeaderBindingSource.DataSource = oHeaders.getHeaderPayrollsLastMonth(ContractID, all);
             else if (FilterIndex == 2) // Filter top 10 payroll

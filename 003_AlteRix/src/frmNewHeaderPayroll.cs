@@ -602,6 +602,9 @@ namespace AlteRix
                 displayHistory = true;
             }
 
+            // Mono's grid moves to the old position when the list is replaced, which fails past
+            // the end of a shorter list; Windows keeps the position within the list.
+            this.payrollHeaderBindingSource.Position = 0;
             if (FilterIndex == 1)
             {
                 this.payrollHeaderBindingSource.DataSource = this.oHeaders.getHeaderPayrollsLastMonthByCode(ContractCode, displayHistory);
@@ -633,6 +636,8 @@ namespace AlteRix
         private void FillHeaderDataGridView(int ContractID, int FilterIndex)
         {
             bool displayHistory = this.displayHistorychkBox.Checked;
+            // As above: Mono's grid would stay past the end of a shorter list.
+            this.payrollHeaderBindingSource.Position = 0;
             if (FilterIndex == 1)
             {
                 this.payrollHeaderBindingSource.DataSource = this.oHeaders.getHeaderPayrollsLastMonth(ContractID, displayHistory);

@@ -65,7 +65,7 @@ namespace AlteRix.Tests
             });
         }
 
-        private void ClosingBoxes(Action action)
+        private void ClosingBoxes(Action action, DialogResult answer = DialogResult.None)
         {
             Timer closer = new Timer { Interval = 100 };
             closer.Tick += (s, e) =>
@@ -73,6 +73,7 @@ namespace AlteRix.Tests
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
                 {
                     captions.Add(box.Text);
+                    box.DialogResult = answer;
                     box.Close();
                 }
             };
@@ -252,6 +253,47 @@ namespace AlteRix.Tests
             Assert.Equal("MARCH SUPPLIERS", saved.DESCRIPTION);
             Assert.Equal(new[] { "Power Co:40", "Water Co:25" }, new ManageDetails().getPaymentDetails(saved.ID).Select(d => d.FULLNAME + ":" + d.AMOUNT).OrderBy(t => t));
             parent.Close();
+        }
+
+        [Fact]
+        public void TheLastBatchOfEachListIsDeletedWithoutErrorAndKeptOnlyUnderHistory()
+        {
+            ShippedDatabase.Started();
+            Utils.wUser = "HOST\\ANNA";
+            ManageContracts contracts = new ManageContracts();
+            CONTRACT payroll = NewContract(contracts, "PAY1", Utils.CONTRACTTYPEFOREMPLOYEES);
+            CONTRACT payments = NewContract(contracts, "SUP1", Utils.CONTRACTTYPEFORSUPPLIERS);
+            ManageHeaders headers = new ManageHeaders(contracts.getDB());
+            for (int day = 1; day <= 3; day++)
+            {
+                headers.InsertToDB(new PAYROLLHEADER { CONTRACT = payroll, PAYDATE = DateTime.Today.AddDays(day), DESCRIPTION = "PAY", ACTIVE = 1, WUSER = Utils.wUser, STATUS = Utils.StatusProcess });
+                headers.InsertToDB(new PAYMENTHEADER { CONTRACT = payments, PAYDATE = DateTime.Today.AddDays(day), DESCRIPTION = "SUP", ACTIVE = 1, WUSER = Utils.wUser, STATUS = Utils.StatusProcess });
+            }
+            contracts.SubmitChanges();
+
+            Main main = new Main();
+            main.Show();
+            Utils.wUser = "HOST\\ANNA";
+            string bankKey = System.IO.Path.Combine(Environment.CurrentDirectory, Properties.Settings.Default.BankPGPPublicKeyName);
+            System.IO.File.WriteAllText(bankKey, "bank key");
+            Properties.Settings.Default["UserPGPPrivateKeyPath"] = bankKey;
+            // Each list from its menu; the delete icon of its last row, the current one, then OK.
+            foreach (string menu in new[] { "payrollToolStripMenuItem_Click", "payrollXMLToolStripMenuItem_Click", "paymentXMLToolStripMenuItem_Click" })
+            {
+                typeof(Main).GetMethod(menu, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+                Application.DoEvents();
+                DataGridView grid = (DataGridView)Field(main.MdiChildren.Single(), "dataGrid");
+                int last = grid.RowCount - 1;
+                grid.CurrentCell = grid["Description", last];
+                MethodInfo contentClick = typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                ClosingBoxes(() => contentClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["DeleteImageColumn"].Index, last) }), DialogResult.OK);
+                Assert.Equal(last, grid.RowCount);
+            }
+            main.Close();
+            System.IO.File.Delete(bankKey);
+            Assert.DoesNotContain(Utils.appName + " - " + Utils.GetResourceValue("CaptionSystemError"), captions);
+            Assert.Equal(new[] { 1, 3 }, new[] { headers.getHeaderPayrolls(payroll.ID, false).Count(), headers.getHeaderPayrolls(payroll.ID, true).Count() });
+            Assert.Equal(new[] { 2, 3 }, new[] { headers.getHeaderPayments(payments.ID, false).Count(), headers.getHeaderPayments(payments.ID, true).Count() });
         }
 
         [Fact]
