@@ -111,8 +111,11 @@ namespace AlteRix
         /// </summary>
         private void FillEmployees()
         {
-            // The position goes back to the first row first, or the grid looks for the current row
-            // in the new list at an index it may not have.
+            // The cell being edited is closed and let go first, as the remove button does, or the
+            // grid reads its text again into the new list. The position goes back to the first row,
+            // or the grid looks for the current row in the new list at an index it may not have.
+            dataGrid.EndEdit();
+            dataGrid.CurrentCell = null;
             employeeBindingSource.Position = 0;
             int contractID = ((ContractObject)contractsBindingSource[contractIndex]).ID;
             oEmployees = new ManageEmployees();

@@ -96,7 +96,7 @@ namespace AlteRix.Tests
             ManageContracts contracts = new ManageContracts();
             CONTRACT payroll = NewContract(contracts, "PAY1", Utils.CONTRACTTYPEFOREMPLOYEES);
             ManageEmployees employees = new ManageEmployees(contracts.getDB());
-            employees.InsertToDB(new EMPLOYEE { FULLNAME = "Maria", ACCOUNT = "GR7001701230000000012345678", AMOUNT = 10, CONTRACT = payroll, ACTIVE = 1 });
+            employees.InsertToDB(new EMPLOYEE { FULLNAME = "Maria", ACCOUNT = "GR7001701230000000012345678", AMOUNT = 1250.5, CONTRACT = payroll, ACTIVE = 1 });
             contracts.SubmitChanges();
 
             FrmEmployee form = Open<FrmEmployee>();
@@ -115,7 +115,12 @@ namespace AlteRix.Tests
             Type(grid, 1, "Account", "GR1301701250000000098765432");
             Type(grid, 0, "Active", false);
             Assert.True(((LocalizableForm)form).UnSaveChanges());
+            // Saved with the cursor still in an amount cell.
+            grid.CurrentCell = grid["DefaultAmount", 1];
+            grid.BeginEdit(false);
             Click(form, "SubmitChanges");
+            Assert.Equal(Utils.appName + " - " + Utils.GetResourceValue("CaptionSuccess"), captions.Last());
+            Assert.Equal(new object[] { false, 1250.5 }, new[] { grid["Active", 0].Value, grid["DefaultAmount", 0].Value });
             List<EMPLOYEE> saved = new ManageEmployees().getAllEmployeesByContract(payroll.ID).OrderBy(e => e.ID).ToList();
             Assert.Equal(new[] { "Maria", "Nikos Georgiou" }, saved.Select(e => e.FULLNAME));
             Assert.Equal(new[] { 0, 1 }, saved.Select(e => e.ACTIVE));
@@ -151,11 +156,23 @@ namespace AlteRix.Tests
 
             Type(grid, 0, "NAR2", "Ref 7");
             Type(grid, 0, "SupplierCategory", "Rent");
+            Type(grid, 0, "Amount", 1250.5);
             Click(form, "SubmitChanges");
             SUPPLIER saved = new ManageSuppliers().getSuppliers().Single();
             Assert.Equal("Ref 7", saved.NAR2);
             Assert.Equal(rent.ID, saved.SUPPLIERCATEGORYID);
             Assert.Equal("Rent", grid["SupplierCategory", 0].Value);
+
+            // A second one, saved with the cursor still in its amount cell.
+            Click(form, "bindingNavigatorAddNewItem");
+            Type(grid, 1, "FullName", "Gas Co");
+            Type(grid, 1, "Account", "GR1301701250000000098765432");
+            Type(grid, 1, "SupplierCategory", "Rent");
+            grid.CurrentCell = grid["Amount", 1];
+            grid.BeginEdit(false);
+            Click(form, "SubmitChanges");
+            Assert.Equal(Utils.appName + " - " + Utils.GetResourceValue("CaptionSuccess"), captions.Last());
+            Assert.Equal(new object[] { 1250.5, "Rent" }, new[] { grid["Amount", 0].Value, grid["SupplierCategory", 1].Value });
         }
 
         [Fact]
