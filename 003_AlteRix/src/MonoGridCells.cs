@@ -13,7 +13,9 @@ namespace AlteRix
     ///   bound to the text "1"/"0" is drawn unticked and a click on it cannot be stored;
     /// - a bound cell raises CellValueChanged whenever it is set, even to the value it holds, so a
     ///   handler that sets its own cell again (the amount columns) calls itself without end;
-    /// - every row shares its template's style, so the colour one row is given paints them all.
+    /// - every row shares its template's style, so the colour one row is given paints them all;
+    /// - while a row is removed, the grid begins an edit on the row below it at that row's old
+    ///   index, past the end of the shortened list, so a tick read then is lost.
     /// Rows bound before the form's Load are made again with these cells.
     /// </summary>
     internal static class MonoGridCells
@@ -70,7 +72,9 @@ namespace AlteRix
 
         private class TextCheckBoxCell : DataGridViewCheckBoxCell
         {
-            private bool editingChecked;
+            // Whether a click has turned the tick since the edit began; the tick itself is read
+            // from the value when it is needed, not when the edit begins (see above).
+            private bool toggled;
 
             // "True" is what Windows stores when code sets the text cell to a bool.
             private bool IsChecked(object value)
@@ -84,14 +88,19 @@ namespace AlteRix
                 return IsChecked(value);
             }
 
+            private bool IsEditedChecked(object value)
+            {
+                return IsChecked(value) != (IsInEditMode && toggled);
+            }
+
             public override object GetEditingCellFormattedValue(DataGridViewDataErrorContexts context)
             {
-                return editingChecked;
+                return IsEditedChecked(Value);
             }
 
             public override void PrepareEditingCellForEdit(bool selectAll)
             {
-                editingChecked = IsChecked(Value);
+                toggled = false;
             }
 
             public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
@@ -110,7 +119,7 @@ namespace AlteRix
                     return;
                 if (!IsInEditMode)
                     DataGridView.BeginEdit(false);
-                editingChecked = !editingChecked;
+                toggled = !toggled;
                 EditingCellValueChanged = true;
                 DataGridView.InvalidateCell(this);
             }
@@ -118,7 +127,7 @@ namespace AlteRix
             protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
             {
                 base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
-                bool isChecked = IsInEditMode ? editingChecked : IsChecked(value);
+                bool isChecked = IsEditedChecked(value);
                 Point location = new Point(cellBounds.X + (cellBounds.Width - 13) / 2, cellBounds.Y + (cellBounds.Height - 13) / 2);
                 CheckBoxRenderer.DrawCheckBox(graphics, location, isChecked ? CheckBoxState.CheckedNormal : CheckBoxState.UncheckedNormal);
             }

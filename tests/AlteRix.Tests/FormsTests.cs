@@ -246,7 +246,8 @@ namespace AlteRix.Tests
                         return;
                     }
                     DataGridView offered = (DataGridView)Field(list, "dataGrid");
-                    offered.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["FullName"].Value == "Water Co").Cells["SelectCheckBox"].Value = true;
+                    offered.CurrentCell = null; // so the edit of its first tick does not undo the one set here
+                    offered.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["FullName"].Value == "Power Co").Cells["SelectCheckBox"].Value = true;
                     Click(list, "addSelectedSuppliersBtn");
                 }
             };
@@ -255,10 +256,16 @@ namespace AlteRix.Tests
             DataGridView grid = (DataGridView)Field(form, "dataGrid");
             Assert.Equal(2, grid.RowCount);
 
-            grid.ClearSelection();
-            grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["FullName"].Value == "Water Co").Selected = true;
+            // The first line, its tick cell being edited, as a click on its row header leaves it.
+            Assert.Equal("Power Co", grid["FullName", 0].Value);
+            grid.CurrentCell = grid["SelectCheckBox", 0];
+            grid.BeginEdit(false);
+            grid.Rows[0].Selected = true;
             Click(form, "toolStripMinusBtn");
             Assert.Equal(1, grid.RowCount);
+            // Leaving the grid (as a click on Save does) ends any edit; the line left stays ticked.
+            grid.EndEdit();
+            Assert.Equal("1", grid["SelectCheckBox", 0].Value);
             picker.Start();
             Click(form, "toolStripButtonAddNew");
             Assert.Equal(2, grid.RowCount);
