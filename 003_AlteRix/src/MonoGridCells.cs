@@ -110,6 +110,8 @@ namespace AlteRix
 
             protected override bool SetValue(int rowIndex, object value)
             {
+                // A value set, by a commit or by code (the header tick), is what the tick shows.
+                toggled = false;
                 return base.SetValue(rowIndex, (value is bool) ? value.ToString() : value);
             }
 

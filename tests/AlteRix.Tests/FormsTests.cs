@@ -301,6 +301,7 @@ namespace AlteRix.Tests
             string bankKey = System.IO.Path.Combine(Environment.CurrentDirectory, Properties.Settings.Default.BankPGPPublicKeyName);
             System.IO.File.WriteAllText(bankKey, "bank key");
             Properties.Settings.Default["UserPGPPrivateKeyPath"] = bankKey;
+            MethodInfo contentClick = typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance);
             // Each list from its menu; the delete icon of its last row, the current one, then OK.
             foreach (string menu in new[] { "payrollToolStripMenuItem_Click", "payrollXMLToolStripMenuItem_Click", "paymentXMLToolStripMenuItem_Click" })
             {
@@ -309,7 +310,6 @@ namespace AlteRix.Tests
                 DataGridView grid = (DataGridView)Field(main.MdiChildren.Single(), "dataGrid");
                 int last = grid.RowCount - 1;
                 grid.CurrentCell = grid["Description", last];
-                MethodInfo contentClick = typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance);
                 ClosingBoxes(() => contentClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["DeleteImageColumn"].Index, last) }), DialogResult.OK);
                 Assert.Equal(last, grid.RowCount);
             }
