@@ -329,6 +329,8 @@ namespace AlteRix.Tests
 
             FrmUser form = Open<FrmUser>();
             DataGridView grid = form.dataGrid;
+            // The first user's ticks as stored: admin, no reset, active.
+            Assert.Equal(new object[] { true, false, true }, new[] { grid["Admin", 0].Value, grid["Reset", 0].Value, grid["Active", 0].Value });
             Click(form, "bindingNavigatorAddNewItem");
             Type(grid, 1, "WindowsUser", "bob");
             Click(form, "SubmitChanges");
