@@ -13,6 +13,7 @@ namespace AlteRix
     ///   bound to the text "1"/"0" is drawn unticked and a click on it cannot be stored;
     /// - a bound cell raises CellValueChanged whenever it is set, even to the value it holds, so a
     ///   handler that sets its own cell again (the amount columns) calls itself without end;
+    /// - a bound text cell left empty hands its field "" instead of null (an empty narrative);
     /// - every row shares its template's style, so the colour one row is given paints them all;
     /// - while a row is removed, the grid begins an edit on the row below it at that row's old
     ///   index, past the end of the shortened list, so a tick read then is lost.
@@ -67,6 +68,14 @@ namespace AlteRix
             protected override bool SetValue(int rowIndex, object value)
             {
                 return Object.Equals(GetValue(rowIndex), value) || base.SetValue(rowIndex, value);
+            }
+
+            // As on Windows, where text left empty hands a text field (not a number) null.
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                if (Object.Equals(formattedValue, cellStyle.NullValue) && !(GetValue(RowIndex) is ValueType))
+                    return null;
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
             }
         }
 

@@ -157,9 +157,13 @@ namespace AlteRix.Tests
             Type(grid, 0, "NAR2", "Ref 7");
             Type(grid, 0, "SupplierCategory", "Rent");
             Type(grid, 0, "Amount", 1250.5);
+            // A narrative cell entered and left empty, as the Tab key passes through it.
+            grid.CurrentCell = grid["NAR3", 0];
+            grid.BeginEdit(false);
+            grid.CurrentCell = grid["NAR4", 0];
             Click(form, "SubmitChanges");
             SUPPLIER saved = new ManageSuppliers().getSuppliers().Single();
-            Assert.Equal("Ref 7", saved.NAR2);
+            Assert.Equal(new[] { "Ref 7", null }, new[] { saved.NAR2, saved.NAR3 });
             Assert.Equal(rent.ID, saved.SUPPLIERCATEGORYID);
             Assert.Equal("Rent", grid["SupplierCategory", 0].Value);
 
