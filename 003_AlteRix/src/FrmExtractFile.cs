@@ -427,6 +427,7 @@ namespace AlteRix
 
         private void printFData_PrintPage(object sender, PrintPageEventArgs e)
         {
+            Utils.FixPrintPageUnits(e.Graphics);
 
             float linesPerPage = 0;
             float yPos = 0;

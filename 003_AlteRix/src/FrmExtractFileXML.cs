@@ -882,6 +882,7 @@ namespace AlteRix
 		}
 		private void printFData_PrintPage(object sender, PrintPageEventArgs e)
 		{
+			Utils.FixPrintPageUnits(e.Graphics);
 			float yPos = 0f;
 			int lineCount = 0;
 			float left = 15f;

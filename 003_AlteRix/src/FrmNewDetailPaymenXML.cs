@@ -856,6 +856,7 @@ namespace AlteRix
 
         private void printFData_PrintPage(object sender, PrintPageEventArgs e)
         {
+            Utils.FixPrintPageUnits(e.Graphics);
             float y = 0;
             int lineCount = 0;
             float leftMargin = 15;

@@ -834,6 +834,7 @@ namespace AlteRix
 
         private void printFData_PrintPage(object sender, PrintPageEventArgs e)
         {
+            Utils.FixPrintPageUnits(e.Graphics);
             float linesPerPage = 0;
             int count = 0;
             float leftMargin = 15;

@@ -1377,6 +1377,7 @@ namespace AlteRix
 
         private void printFData_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
+            Utils.FixPrintPageUnits(e.Graphics);
             float yPos = 0;
             int count = 0;
             float leftMargin = 15;

@@ -801,6 +801,7 @@ namespace AlteRix
         }
         private void printFData_PrintPage(Object sender, PrintPageEventArgs e)
         {
+            Utils.FixPrintPageUnits(e.Graphics);
             float yPos = 0;
             int charCount = 0;
             float leftMargin = 15;

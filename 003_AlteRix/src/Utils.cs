@@ -202,6 +202,20 @@ namespace AlteRix
             BindListControls(f.Controls, f.BindingContext);
         }
 
+        /// <summary>
+        /// Called first by each print page handler. Under Mono the page's Graphics draws a unit as
+        /// a point where Windows (and MarginBounds) takes it for 1/100 inch, so the page came out
+        /// 100/72 too large and cut at the right and bottom; it is scaled back. The same Graphics
+        /// serves every page, so the scale is set, not multiplied.
+        /// </summary>
+        public static void FixPrintPageUnits(System.Drawing.Graphics graphics)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+            }
+        }
+
         private static void BindListControls(Control.ControlCollection controls, BindingContext bindingContext)
         {
             foreach (Control c in controls)

@@ -2,8 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using AlteRix.DataLayer;
 using Xunit;
 
@@ -204,6 +208,27 @@ namespace AlteRix.Tests
             Assert.Contains("|2      |MARY JONES", text);
             Assert.Contains("2,180.50", text);
             Assert.Contains("JANUARY PAYROLL", text);
+
+            // The print button of the batch's view screen, to the printer stand-in's PDF queue: the
+            // amount column and the total line stand on the page.
+            DirectoryInfo pdfFolder = new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"));
+            DateTime started = DateTime.Now.AddSeconds(-1);
+            Form parent = new Form { IsMdiContainer = true };
+            parent.Show();
+            FrmNewDetailPayroll form = new FrmNewDetailPayroll(contract.ID, contract.CODE, contract.DESCRIPTION, headerID, Utils.ActionView, Utils.StatusProcess) { MdiParent = parent };
+            form.Show();
+            ((Button)typeof(FrmNewDetailPayroll).GetField("printButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+            parent.Close();
+            FileInfo pdf = null;
+            for (int i = 0; i < 120 && pdf == null; i++, System.Threading.Thread.Sleep(500))
+            {
+                pdf = pdfFolder.Exists ? pdfFolder.GetFiles("*.pdf").Where(f => f.LastWriteTime > started).OrderBy(f => f.LastWriteTime).LastOrDefault() : null;
+            }
+            System.Threading.Thread.Sleep(1000);
+            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf.FullName + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string page = pdftotext.StandardOutput.ReadToEnd();
+            Assert.Contains("1,200.50|", page);
+            Assert.EndsWith("2,180.50", page.TrimEnd());
         }
 
         [Fact]
