@@ -213,12 +213,9 @@ namespace AlteRix.Tests
             // amount column and the total line stand on the page.
             DirectoryInfo pdfFolder = new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"));
             DateTime started = DateTime.Now.AddSeconds(-1);
-            Form parent = new Form { IsMdiContainer = true };
-            parent.Show();
-            FrmNewDetailPayroll form = new FrmNewDetailPayroll(contract.ID, contract.CODE, contract.DESCRIPTION, headerID, Utils.ActionView, Utils.StatusProcess) { MdiParent = parent };
-            form.Show();
+            FrmNewDetailPayroll form = FormsTests.Open(new FrmNewDetailPayroll(contract.ID, contract.CODE, contract.DESCRIPTION, headerID, Utils.ActionView, Utils.StatusProcess));
             ((Button)typeof(FrmNewDetailPayroll).GetField("printButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
-            parent.Close();
+            form.MdiParent.Close();
             FileInfo pdf = null;
             for (int i = 0; i < 120 && pdf == null; i++, System.Threading.Thread.Sleep(500))
             {

@@ -28,7 +28,7 @@ namespace AlteRix.Tests
         }
 
         /// <summary>Shows the form as Main shows its screens: a child of an MDI window.</summary>
-        private static T Open<T>(T child) where T : Form
+        internal static T Open<T>(T child) where T : Form
         {
             Utils.culture = new CultureInfo("en-US", false);
             Form parent = new Form { IsMdiContainer = true };
