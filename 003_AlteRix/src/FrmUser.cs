@@ -78,8 +78,6 @@ namespace AlteRix
             try
             {
                 Utils.FixFormWindowProperties(this);
-                // Under Mono the rows are made again there, without the ticks the constructor set.
-                ShowTicks();
                 // From here on, value changes count as edits.
                 hasFormLoad = true;
             }

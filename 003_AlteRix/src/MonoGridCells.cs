@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 
@@ -17,7 +18,9 @@ namespace AlteRix
     /// - every row shares its template's style, so the colour one row is given paints them all;
     /// - while a row is removed, the grid begins an edit on the row below it at that row's old
     ///   index, past the end of the shortened list, so a tick read then is lost.
-    /// Rows bound before the form's Load are made again with these cells.
+    /// Rows bound before the form's Load are made again with these cells, and DataBindingComplete
+    /// is raised for them, as Windows does when rows are made again (Mono does not), so the forms
+    /// set their unbound cells (the ticks) on them again.
     /// </summary>
     internal static class MonoGridCells
     {
@@ -48,6 +51,8 @@ namespace AlteRix
             if (grid.Rows.Count > 0 && grid.DataSource is BindingSource)
             {
                 ((BindingSource)grid.DataSource).ResetBindings(false);
+                typeof(DataGridView).GetMethod("OnDataBindingComplete", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new DataGridViewBindingCompleteEventArgs(ListChangedType.Reset) });
             }
         }
 
