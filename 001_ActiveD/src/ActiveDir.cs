@@ -1145,22 +1145,26 @@ namespace ActiveD
             {
                 return h;
             }
-            return _ListGroups(sDomainName);
+            return h;
         }
 
         public static string _ListUsers(string sDomainName, string sGroupName)
         {
-            return ActiveDir._ListUsers(sDomainName, sGroupName);
+            string h = "";
+            foreach (object o in ActiveDir.GetGroupUserIDs(Operators.CompareString(sDomainName, "", false) == 0 ? sGroupName : sDomainName + "\\" + sGroupName)) {
+                h = h + Conversions.ToString(o);
+            }
+            return h;
         }
 
         public static ADUser _GetUser(string sDomainName, string sUserName)
         {
-            return ActiveDir._GetUser(sDomainName, sUserName);
+            return ActiveDir.GetUser(Operators.CompareString(sDomainName, "", false) == 0 ? sUserName : sDomainName + "\\" + sUserName);
         }
 
         public static bool _UserExists(string sDomainName, string sUser)
         {
-            return ActiveDir._UserExists(sDomainName, sUser);
+            return ActiveDir.UserExists(Operators.CompareString(sDomainName, "", false) == 0 ? sUser : sDomainName + "\\" + sUser);
         }
     }
 }
