@@ -250,9 +250,9 @@ namespace AlteRix
                                      select u;
             USER user = Utils.SyntaxHelper<USER>(db, query, new object[] { Utils.wUser.ToUpper() }).FirstOrDefault();
 
-            // FirstOrDefault gives null when the current Windows user has no row, so this line
-            // throws instead of returning false.
-            if (user.ADMIN == 1)
+            // FirstOrDefault gives null when the current Windows user has no row, which counts
+            // as not admin.
+            if (user != null && user.ADMIN == 1)
             {
                 return true;
             }
