@@ -227,16 +227,19 @@ namespace AlteRix
 
         private void dataGrid_CellParsing(object sender, DataGridViewCellParsingEventArgs e)
         {
-            // Without a contract whose ToString equals the typed text, e.Value becomes null.
-            // ParsingApplied stops the grid's own conversion from running afterwards.
+            // Only a cell that expects a contract takes the contract whose ToString equals the
+            // typed text. ParsingApplied then stops the grid's own conversion from running afterwards.
             string value = e.Value as string;
             CONTRACT found =
                 contractBindingSource
                     .OfType<CONTRACT>()
                     .Where(c => c.ToString() == value)
                     .FirstOrDefault();
-            e.Value = found;
-            e.ParsingApplied = true;
+            if (found != null && e.DesiredType == typeof(CONTRACT))
+            {
+                e.Value = found;
+                e.ParsingApplied = true;
+            }
         }
 
         private void dataGrid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
