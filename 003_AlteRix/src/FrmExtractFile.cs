@@ -46,7 +46,7 @@ namespace AlteRix
                 fileSerialNo = new ManageFileSerialNo(mHeader.getDB());
                 InitializeComponent();
                 HeaderID = curHeaderID;
-                ContractType = curContractType;
+                ContractType = curContractType.ToUpper();
                 // FillFormData must run before FormRecourceValues, which reformats the total from
                 // totalAmount and reads ContractType. It throws for an unknown contract type, and
                 // the catch below reports that.
