@@ -319,9 +319,9 @@ namespace AlteRix
             {
                 DataGridViewTextBoxCell cellStatus = (DataGridViewTextBoxCell)dataGrid.Rows[e.RowIndex].Cells["Status"];
                 string headerStatus = cellStatus.Value.ToString();
-                // A completed order is ignored here with no message; canAccess would report it,
-                // but is not reached for that status.
-                if (headerStatus.ToUpper() != Utils.StatusComplete)
+                // A completed or inactive order is ignored here with no message; canAccess would
+                // report a completed one, but is not reached for that status.
+                if (headerStatus.ToUpper() != Utils.StatusComplete && dataGrid.Rows[e.RowIndex].Cells["ACTIVE"].Value.ToString() != "0")
                 {
                     DataGridViewTextBoxCell cellIDPaymentHeader = (DataGridViewTextBoxCell)dataGrid.Rows[e.RowIndex].Cells["IDPaymentHeaderGridTxt"];
                     int headerId = Int32.Parse(cellIDPaymentHeader.Value.ToString());

@@ -244,11 +244,11 @@ namespace AlteRix
 			{
 				DataGridViewTextBoxCell descCell = (DataGridViewTextBoxCell)this.dataGrid.Rows[e.RowIndex].Cells["Description"];
 				// Descriptions longer than 16 characters, the column's MaxInputLength, are cut to
-				// their first 16; a 20-character text keeps characters 0 to 15. The cell Value
-				// itself is replaced, not only the displayed text.
+				// their first 16; a 20-character text keeps characters 0 to 15. Only the displayed
+				// text is cut; the cell Value keeps the full description.
 				if (descCell.Value.ToString().Length > 16)
 				{
-					descCell.Value = descCell.Value.ToString().Substring(0, 16);
+					e.Value = descCell.Value.ToString().Substring(0, 16);
 				}
 			}
         }
@@ -334,9 +334,10 @@ namespace AlteRix
             {
                 DataGridViewTextBoxCell statusCell = (DataGridViewTextBoxCell)this.dataGrid.Rows[e.RowIndex].Cells["Status"];
                 string hStatus = statusCell.Value.ToString();
-                // A complete order is ignored here without a message. CellMouseEnter also marks
-                // its edit cell read-only.
-                if (hStatus.ToUpper() != Utils.StatusComplete)
+                DataGridViewCell editActiveCell = (DataGridViewCell)this.dataGrid.Rows[e.RowIndex].Cells["ACTIVE"];
+                // A complete or inactive order is ignored here without a message. CellMouseEnter
+                // also marks its edit cell read-only.
+                if (hStatus.ToUpper() != Utils.StatusComplete && editActiveCell.Value.ToString() != "0")
                 {
                     DataGridViewTextBoxCell headerIdCell = (DataGridViewTextBoxCell)this.dataGrid.Rows[e.RowIndex].Cells["IDPaymentHeaderGridTxt"];
                     // The hidden ID column is bound to the header ID and must hold an integer,

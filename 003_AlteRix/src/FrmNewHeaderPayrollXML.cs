@@ -1111,9 +1111,9 @@ namespace AlteRix
             {
                 DataGridViewTextBoxCell StatusCell = (DataGridViewTextBoxCell)dataGrid.Rows[e.RowIndex].Cells["Status"];
                 String Status = StatusCell.Value.ToString();
-                // Completed payrolls are silently ignored here. The mouse-over handler already
-                // shows no edit cue for them.
-                if (Status.ToUpper() != Utils.StatusComplete)
+                // Completed and inactive payrolls are silently ignored here. The mouse-over
+                // handler already shows no edit cue for them.
+                if (Status.ToUpper() != Utils.StatusComplete && dataGrid.Rows[e.RowIndex].Cells["ACTIVE"].Value.ToString() != "0")
                 {
                     DataGridViewTextBoxCell IDCell = (DataGridViewTextBoxCell)dataGrid.Rows[e.RowIndex].Cells["IDPayrollHeaderGridTxt"];
                     int headerID = int.Parse(IDCell.Value.ToString());

@@ -272,10 +272,10 @@ namespace AlteRix
                 //Status
                 DataGridViewTextBoxCell cellStatus = ((DataGridViewTextBoxCell)this.dataGrid.Rows[e.RowIndex].Cells["Status"]);
                 string status = cellStatus.Value.ToString();
-                // A click on a completed payroll does nothing and shows no message. The status is
-                // upper-cased but the constant is not, so the match holds only while the constant
-                // is upper case.
-                if (status.ToUpper() != Utils.StatusComplete)
+                // A click on a completed or inactive payroll does nothing and shows no message.
+                // The status is upper-cased but the constant is not, so the match holds only while
+                // the constant is upper case.
+                if (status.ToUpper() != Utils.StatusComplete && this.dataGrid.Rows[e.RowIndex].Cells["ACTIVE"].Value.ToString() != "0")
                 {
                     //ID payroll Header
                     DataGridViewTextBoxCell cellPayrollHeaderID = ((DataGridViewTextBoxCell)this.dataGrid.Rows[e.RowIndex].Cells["IDPayrollHeaderGridTxt"]);

@@ -316,6 +316,13 @@ namespace AlteRix.Tests
                 grid.CurrentCell = grid["Description", last];
                 ClosingBoxes(() => contentClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["DeleteImageColumn"].Index, last) }), DialogResult.OK);
                 Assert.Equal(last, grid.RowCount);
+                // Under history the deleted batch shows again, and its edit icon opens nothing.
+                Form list = main.MdiChildren.Single();
+                ((CheckBox)Field(list, "displayHistorychkBox")).Checked = true;
+                Click(list, menu.StartsWith("payment") ? "displayPaymentBtn" : "displayPayRollBtn");
+                int deleted = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ACTIVE"].Value.ToString() == "0").Index;
+                ClosingBoxes(() => contentClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["EditImageColumn"].Index, deleted) }));
+                Assert.Same(list, main.MdiChildren.Single());
             }
             main.Close();
             System.IO.File.Delete(bankKey);
