@@ -52,7 +52,7 @@ namespace AlteRix
             string fName = fPath + "ETAIREIA.DBF";
             string whereSql = "";
             string orderSql = "";
-            string sql = "SELECT * FROM " + fName + whereSql + orderSql;
+            string sql = "SELECT * FROM [" + fName + "]" + whereSql + orderSql;
             DataTable dtContracts = ReadDBaseFileODBC(fPath, fName, sql);
 
             if (dtContracts.Rows.Count > 0)
@@ -78,7 +78,7 @@ namespace AlteRix
             string fName = fPath + "ETAIREIA.DBF";
             string whereSql = "";
             string orderSql = "";
-            string sql = "SELECT * FROM " + fName + whereSql + orderSql;
+            string sql = "SELECT * FROM [" + fName + "]" + whereSql + orderSql;
             DataTable dtContracts = ReadDBaseFileODBC(fPath, fName, sql);
 
             if (dtContracts.Rows.Count > 0)
@@ -96,7 +96,7 @@ namespace AlteRix
             string fName = fPath + "LOGAR.DBF";
             string whereSql = "";
             string orderSql = "";
-            string sql = "SELECT * FROM " + fName + whereSql + orderSql;
+            string sql = "SELECT * FROM [" + fName + "]" + whereSql + orderSql;
             DataTable dtSuppliers = ReadDBaseFileODBC(fPath, fName, sql);
 
             if (dtSuppliers.Rows.Count > 0)
@@ -114,7 +114,7 @@ namespace AlteRix
             string fName = fPath + "MISTOS.DBF";
             string whereSql = "";
             string orderSql = "";
-            string sql = "SELECT * FROM " + fName + whereSql + orderSql;
+            string sql = "SELECT * FROM [" + fName + "]" + whereSql + orderSql;
             DataTable dtRows = ReadDBaseFileODBC(fPath, fName, sql);
 
             if (dtRows.Rows.Count > 0)
@@ -249,10 +249,10 @@ namespace AlteRix
                     // today's date is stored. It relies on the current culture parsing its own
                     // short date format.
                     contract.INSERTEDDATE = DateTime.Parse(DateTime.Now.ToShortDateString());
-                    // The comparison is case-sensitive. EtairiaDataRow accepts "m" and "p" in
-                    // lower case, and those leave CONTRACTTYPEID unset.
-                    if (dr.ContractType.Equals("M")) contract.CONTRACTTYPEID = 1;
-                    else if (dr.ContractType.Equals("P")) contract.CONTRACTTYPEID = 2;
+                    // The comparison ignores case, because EtairiaDataRow accepts "m" and "p" in
+                    // lower case as well.
+                    if (dr.ContractType.ToUpper().Equals("M")) contract.CONTRACTTYPEID = 1;
+                    else if (dr.ContractType.ToUpper().Equals("P")) contract.CONTRACTTYPEID = 2;
                    
                     contracts.InsertToDB(contract);
                     insertedRows++;
@@ -434,8 +434,8 @@ namespace AlteRix
                     contract.DESCRIPTION = dr.Description;
                     contract.CURRENCYID = dictLoadCurrencies[dr.Currency];
                     contract.INSERTEDDATE = DateTime.Parse(DateTime.Now.ToShortDateString());
-                    if (dr.ContractType.Equals("M")) contract.CONTRACTTYPEID = 1;
-                    else if (dr.ContractType.Equals("P")) contract.CONTRACTTYPEID = 2;
+                    if (dr.ContractType.ToUpper().Equals("M")) contract.CONTRACTTYPEID = 1;
+                    else if (dr.ContractType.ToUpper().Equals("P")) contract.CONTRACTTYPEID = 2;
                     // The CONTRACT stored here has no database ID until InsertContractsToDB saves
                     // it and reloads the dictionary.
                     dictLoadContracts.Add(dr.ContractCode, contract);

@@ -8,7 +8,8 @@ namespace AlteRix.Tests
     /// <summary>
     /// Writes the old payroll program's dBase III files ETAIREIA.DBF, LOGAR.DBF and MISTOS.DBF into
     /// a folder, with the fields that EtairiaDataRow, LogarDataRow and MistosDataRow read. Text is
-    /// upper-case Greek in DOS code page 737; the last row of each file is marked deleted.
+    /// upper-case Greek in DOS code page 737; the last row of each file is marked deleted. The first
+    /// contract's type is in lower case, which the import takes as well.
     /// </summary>
     public static class DBaseFiles
     {
@@ -16,7 +17,7 @@ namespace AlteRix.Tests
         {
             WriteTable(Path.Combine(folder, "ETAIREIA.DBF"),
                 new[] { "KWDIKOS C 4", "PERIG C 30", "LOGETAIR C 27", "NOMLOG C 3", "EIDOS C 1" },
-                new[] { " ", "1001", "ΜΙΣΘΟΔΟΣΙΑ ΑΛΦΑ", "GR9501701000000000000010000", "EUR", "M" },
+                new[] { " ", "1001", "ΜΙΣΘΟΔΟΣΙΑ ΑΛΦΑ", "GR9501701000000000000010000", "EUR", "m" },
                 new[] { " ", "1002", "ΠΛΗΡΩΜΕΣ ΒΗΤΑ", "GR4601701000000000000020000", "EUR", "P" },
                 new[] { "*", "1003", "ΔΙΑΓΡΑΜΜΕΝΗ", "GR9401701000000000000030000", "EUR", "M" });
             WriteTable(Path.Combine(folder, "LOGAR.DBF"),
