@@ -641,7 +641,7 @@ namespace AlteRix
             Utils.companyIbanAccount = this.CompanyAccount;
             if (CompanyAccount.Length > 13)
                 return ContractType + PayDate.ToString("yyMMdd") + Description.PadRight(16, Utils.Chr(32)) 
-                    + CompanyAccount.Substring(14,13) + FileSerialNo + ContractCode + Currency + (TotalAmount* 100).ToString().PadLeft(15, Utils.zeroCh) + TotalOrders.ToString().PadLeft(5, Utils.zeroCh)
+                    + CompanyAccount.Substring(Math.Min(14, CompanyAccount.Length - 13), 13) + FileSerialNo + ContractCode + Currency + (TotalAmount* 100).ToString().PadLeft(15, Utils.zeroCh) + TotalOrders.ToString().PadLeft(5, Utils.zeroCh)
                     + Utils.companyIbanAccount;
             else return ContractType + PayDate.ToString("yyMMdd") + Description.PadRight(16, Utils.Chr(32)) + CompanyAccount.PadLeft(Utils.GetAccountDigits(), Utils.zeroCh) + FileSerialNo + ContractCode + Currency + (TotalAmount*100).ToString().PadLeft(15, Utils.zeroCh) + TotalOrders.ToString().PadLeft(5, Utils.zeroCh) + Utils.companyIbanAccount;
         }

@@ -646,11 +646,12 @@ namespace AlteRix
 
             string sDLine = "";
 
-            // An account longer than 13 characters uses the 13 characters starting at index 14. A
+            // An account longer than 13 characters uses the 13 characters starting at index 14, or
+            // its last 13 characters when it has fewer than 27. A
             // shorter one is zero-padded on the left to the configured digit count.
             if (OrderAccount.Length > 13)
             {
-                sDLine = prefix + OrderAccount.Substring(14, 13) + (OrderAmount * 100).ToString().PadLeft(15, Utils.zeroCh);
+                sDLine = prefix + OrderAccount.Substring(Math.Min(14, OrderAccount.Length - 13), 13) + (OrderAmount * 100).ToString().PadLeft(15, Utils.zeroCh);
             }
             else
             {
