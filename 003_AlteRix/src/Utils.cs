@@ -916,9 +916,9 @@ namespace AlteRix
             {
                 String esc = String.Empty;
                 String cmdVal = String.Empty;
-                // A null parameter becomes the bare word Null with no quotes. The caller's array
-                // slot is also overwritten with the string "Null".
-                if (parameters[i] == null)
+                // A null or DBNull parameter becomes the bare word Null with no quotes. The
+                // caller's array slot is also overwritten with the string "Null".
+                if (parameters[i] == null || parameters[i] == DBNull.Value)
                 {
                     parameters[i] = _Null;
                     cmdVal = parameters[i].ToString();
@@ -946,9 +946,9 @@ namespace AlteRix
                 else
                 {
                     // Any other type falls back to ToString with no quotes. That ToString uses the
-                    // current culture, so a decimal or float may be written with ',' as the
+                    // invariant culture, so a decimal or float is always written with '.' as the
                     // separator.
-                    cmdVal = parameters[i].ToString();
+                    cmdVal = Convert.ToString(parameters[i], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 // The format writes the text before the placeholder, then the value, with the
                 // quote character on both sides. The quote is empty for numbers and Null.
@@ -965,9 +965,9 @@ namespace AlteRix
             {
                 String cmdVal = "";
                 String esc = "";
-                // This follows the same rules as the array overload. A DBNull value is not null,
-                // so it reaches the final branch and becomes an empty string.
-                if (cmd.Parameters[i].Value == null)
+                // This follows the same rules as the array overload. A DBNull value is treated
+                // like null and becomes the bare word Null.
+                if (cmd.Parameters[i].Value == null || cmd.Parameters[i].Value == DBNull.Value)
                 {
                     cmdVal = _Null;
                 }
@@ -987,7 +987,7 @@ namespace AlteRix
                 }
                 else
                 {
-                    cmdVal = cmd.Parameters[i].Value.ToString();
+                    cmdVal = Convert.ToString(cmd.Parameters[i].Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 s.Append(String.Format("{0}{2}{1}{2}", parts[i], cmdVal, esc));
             }
@@ -1007,9 +1007,9 @@ namespace AlteRix
             {
                 return false;
             }
-            // The IBAN is upper-cased and trimmed here only for these checks. CheckIban passes its
-            // own untrimmed copy on to the country and checksum steps.
-            iban = iban.ToUpper().Trim();
+            // The IBAN is upper-cased here only for these checks. It is not trimmed, so a space
+            // before or after it fails the checks below instead of reaching CheckSum.
+            iban = iban.ToUpper();
 
             // check lenght == 27
             if (iban.Length != 27)

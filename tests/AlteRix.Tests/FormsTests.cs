@@ -111,6 +111,10 @@ namespace AlteRix.Tests
             Click(form, "SubmitChanges");
             Assert.Equal(Utils.GetResourceValue("MsgErrorAccountNumber"), grid["Account", 1].ErrorText);
             Assert.Contains(Utils.appName + " - " + Utils.GetResourceValue("CaptionValidationError"), captions);
+            // An account with a space after it is refused the same way.
+            Type(grid, 1, "Account", "GR1301701250000000098765432 ");
+            Click(form, "SubmitChanges");
+            Assert.Equal(Utils.appName + " - " + Utils.GetResourceValue("CaptionValidationError"), captions.Last());
 
             Type(grid, 1, "Account", "GR1301701250000000098765432");
             Type(grid, 0, "Active", false);
