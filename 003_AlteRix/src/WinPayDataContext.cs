@@ -569,8 +569,9 @@ namespace AlteRix
             {
                 ExecuteCommand("DELETE FROM `PAYMENTDETAIL` WHERE (`ID` = ?)",pd.ID);
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                throw new Exception(e.Message);
             }
         }
 
