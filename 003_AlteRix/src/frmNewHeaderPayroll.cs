@@ -193,10 +193,10 @@ namespace AlteRix
                 DataGridViewTextBoxCell cell = ((DataGridViewTextBoxCell)this.dataGrid.Rows[e.RowIndex].Cells["Description"]);
                 if (cell.Value.ToString().Length > 16)
                 {
-                    // The shortened text is written into the cell value itself, not only into
-                    // e.Value for display. The limit of 16 matches the column's MaxInputLength, so
+                    // The shortened text is written only into e.Value for display, so the cell
+                    // value keeps the full text. The limit of 16 matches the column's MaxInputLength, so
                     // a 20-character description keeps its first 16.
-                    cell.Value = cell.Value.ToString().Substring(0, 16);
+                    e.Value = cell.Value.ToString().Substring(0, 16);
                 }
             }
         }

@@ -298,7 +298,7 @@ namespace AlteRix.Tests
             ManageHeaders headers = new ManageHeaders(contracts.getDB());
             for (int day = 1; day <= 3; day++)
             {
-                headers.InsertToDB(new PAYROLLHEADER { CONTRACT = payroll, PAYDATE = DateTime.Today.AddDays(day), DESCRIPTION = "PAY", ACTIVE = 1, WUSER = Utils.wUser, STATUS = Utils.StatusProcess });
+                headers.InsertToDB(new PAYROLLHEADER { CONTRACT = payroll, PAYDATE = DateTime.Today.AddDays(day), DESCRIPTION = "PAYROLL OF DECEMBER", ACTIVE = 1, WUSER = Utils.wUser, STATUS = Utils.StatusProcess });
                 headers.InsertToDB(new PAYMENTHEADER { CONTRACT = payments, PAYDATE = DateTime.Today.AddDays(day), DESCRIPTION = "SUP", ACTIVE = 1, WUSER = Utils.wUser, STATUS = Utils.StatusProcess });
             }
             contracts.SubmitChanges();
@@ -333,6 +333,8 @@ namespace AlteRix.Tests
             Assert.DoesNotContain(Utils.appName + " - " + Utils.GetResourceValue("CaptionSystemError"), captions);
             Assert.Equal(new[] { 1, 3 }, new[] { headers.getHeaderPayrolls(payroll.ID, false).Count(), headers.getHeaderPayrolls(payroll.ID, true).Count() });
             Assert.Equal(new[] { 2, 3 }, new[] { headers.getHeaderPayments(payments.ID, false).Count(), headers.getHeaderPayments(payments.ID, true).Count() });
+            // The payroll list shows the first 16 characters of a description and keeps it whole.
+            Assert.All(new ManageHeaders().getHeaderPayrolls(payroll.ID, true), h => Assert.Equal("PAYROLL OF DECEMBER", h.DESCRIPTION));
         }
 
         [Fact]
