@@ -111,6 +111,10 @@ namespace AlteRix.Tests
             Click(form, "SubmitChanges");
             Assert.Equal(Utils.GetResourceValue("MsgErrorAccountNumber"), grid["Account", 1].ErrorText);
             Assert.Contains(Utils.appName + " - " + Utils.GetResourceValue("CaptionValidationError"), captions);
+            // An account with a space after it is refused the same way.
+            Type(grid, 1, "Account", "GR1301701250000000098765432 ");
+            Click(form, "SubmitChanges");
+            Assert.Equal(Utils.appName + " - " + Utils.GetResourceValue("CaptionValidationError"), captions.Last());
 
             Type(grid, 1, "Account", "GR1301701250000000098765432");
             Type(grid, 0, "Active", false);
@@ -294,7 +298,7 @@ namespace AlteRix.Tests
             ManageHeaders headers = new ManageHeaders(contracts.getDB());
             for (int day = 1; day <= 3; day++)
             {
-                headers.InsertToDB(new PAYROLLHEADER { CONTRACT = payroll, PAYDATE = DateTime.Today.AddDays(day), DESCRIPTION = "PAY", ACTIVE = 1, WUSER = Utils.wUser, STATUS = Utils.StatusProcess });
+                headers.InsertToDB(new PAYROLLHEADER { CONTRACT = payroll, PAYDATE = DateTime.Today.AddDays(day), DESCRIPTION = "PAYROLL OF DECEMBER", ACTIVE = 1, WUSER = Utils.wUser, STATUS = Utils.StatusProcess });
                 headers.InsertToDB(new PAYMENTHEADER { CONTRACT = payments, PAYDATE = DateTime.Today.AddDays(day), DESCRIPTION = "SUP", ACTIVE = 1, WUSER = Utils.wUser, STATUS = Utils.StatusProcess });
             }
             contracts.SubmitChanges();
@@ -316,12 +320,21 @@ namespace AlteRix.Tests
                 grid.CurrentCell = grid["Description", last];
                 ClosingBoxes(() => contentClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["DeleteImageColumn"].Index, last) }), DialogResult.OK);
                 Assert.Equal(last, grid.RowCount);
+                // Under history the deleted batch shows again, and its edit icon opens nothing.
+                Form list = main.MdiChildren.Single();
+                ((CheckBox)Field(list, "displayHistorychkBox")).Checked = true;
+                Click(list, menu.StartsWith("payment") ? "displayPaymentBtn" : "displayPayRollBtn");
+                int deleted = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ACTIVE"].Value.ToString() == "0").Index;
+                ClosingBoxes(() => contentClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["EditImageColumn"].Index, deleted) }));
+                Assert.Same(list, main.MdiChildren.Single());
             }
             main.Close();
             System.IO.File.Delete(bankKey);
             Assert.DoesNotContain(Utils.appName + " - " + Utils.GetResourceValue("CaptionSystemError"), captions);
             Assert.Equal(new[] { 1, 3 }, new[] { headers.getHeaderPayrolls(payroll.ID, false).Count(), headers.getHeaderPayrolls(payroll.ID, true).Count() });
             Assert.Equal(new[] { 2, 3 }, new[] { headers.getHeaderPayments(payments.ID, false).Count(), headers.getHeaderPayments(payments.ID, true).Count() });
+            // The payroll list shows the first 16 characters of a description and keeps it whole.
+            Assert.All(new ManageHeaders().getHeaderPayrolls(payroll.ID, true), h => Assert.Equal("PAYROLL OF DECEMBER", h.DESCRIPTION));
         }
 
         [Fact]
