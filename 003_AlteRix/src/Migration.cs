@@ -251,8 +251,8 @@ namespace AlteRix
                     contract.INSERTEDDATE = DateTime.Parse(DateTime.Now.ToShortDateString());
                     // The comparison ignores case, because EtairiaDataRow accepts "m" and "p" in
                     // lower case as well.
-                    if (dr.ContractType.ToUpper().Equals("M")) contract.CONTRACTTYPEID = 1;
-                    else if (dr.ContractType.ToUpper().Equals("P")) contract.CONTRACTTYPEID = 2;
+                    if (dr.ContractType.ToUpper().Equals("M")) contract.CONTRACTTYPEID = Utils.CONTRACTTYPEFOREMPLOYEES;
+                    else if (dr.ContractType.ToUpper().Equals("P")) contract.CONTRACTTYPEID = Utils.CONTRACTTYPEFORSUPPLIERS;
                    
                     contracts.InsertToDB(contract);
                     insertedRows++;
@@ -434,8 +434,8 @@ namespace AlteRix
                     contract.DESCRIPTION = dr.Description;
                     contract.CURRENCYID = dictLoadCurrencies[dr.Currency];
                     contract.INSERTEDDATE = DateTime.Parse(DateTime.Now.ToShortDateString());
-                    if (dr.ContractType.ToUpper().Equals("M")) contract.CONTRACTTYPEID = 1;
-                    else if (dr.ContractType.ToUpper().Equals("P")) contract.CONTRACTTYPEID = 2;
+                    if (dr.ContractType.ToUpper().Equals("M")) contract.CONTRACTTYPEID = Utils.CONTRACTTYPEFOREMPLOYEES;
+                    else if (dr.ContractType.ToUpper().Equals("P")) contract.CONTRACTTYPEID = Utils.CONTRACTTYPEFORSUPPLIERS;
                     // The CONTRACT stored here has no database ID until InsertContractsToDB saves
                     // it and reloads the dictionary.
                     dictLoadContracts.Add(dr.ContractCode, contract);
