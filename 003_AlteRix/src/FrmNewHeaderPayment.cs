@@ -839,18 +839,12 @@ namespace AlteRix
 
         private string GetSelectedPaymentStatus(int headerID)
         {
-            PAYMENTHEADER phone = oHeaders.getAllHeaderPaymentByID(headerID);
-            string aStatus = phone.STATUS;
-
-            return aStatus;
+            return oHeaders.getAllHeaderPaymentByID(headerID).STATUS;
         }
 
         private string GetSelectedPaymentHWuser(int headerID)
         {
-            PAYMENTHEADER phone = oHeaders.getAllHeaderPaymentByID(headerID);
-            string hwUser = phone.WUSER;
-
-            return hwUser;
+            return oHeaders.getAllHeaderPaymentByID(headerID).WUSER;
         }
 
         /// <summary>

@@ -882,13 +882,13 @@ namespace AlteRix
         {
             // The string indexer returns null when no control has that name. Resize fires before
             // the box is created, including during InitializeComponent.
-            CheckBox xy = (CheckBox)this.dataGrid.Controls["checkboxHeaderSelect"];
-            if (xy != null)
+            CheckBox checkboxHeader = (CheckBox)this.dataGrid.Controls["checkboxHeaderSelect"];
+            if (checkboxHeader != null)
             {
                 // 100 approximates the x from setCheckBoxHeaderSelect. Subtracting the scroll
                 // offset keeps the box over the header while the grid scrolls sideways.
-                xy.Left = 100 - dataGrid.HorizontalScrollingOffset;
-                xy.Top = 17 - dataGrid.VerticalScrollingOffset;
+                checkboxHeader.Left = 100 - dataGrid.HorizontalScrollingOffset;
+                checkboxHeader.Top = 17 - dataGrid.VerticalScrollingOffset;
             }
         }
 

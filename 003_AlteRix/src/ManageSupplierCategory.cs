@@ -53,7 +53,7 @@ namespace AlteRix
             
             // Only rows with ACTIVE equal to 1 are listed; rows with any other value stay out of
             // the drop-down list.
-            var option2 = from p in db.SUPPLIERCATs
+            var query = from p in db.SUPPLIERCATs
                          where p.ACTIVE == 1
                          select new  SupplierCategoryObject
                         {
@@ -63,7 +63,7 @@ namespace AlteRix
 
             // The query must be materialized before the insert, because a query result cannot take
             // a new first item.
-            var aList = option2.ToList();
+            var aList = query.ToList();
             // The label entry is added after the query runs, so it always takes index 0 even when
             // no category is active. Its ID of 0 lets the caller tell it apart from a real
             // category, as long as no stored category has ID 0.
@@ -85,8 +85,7 @@ namespace AlteRix
                          where c.ID == catID
                          select c;
             // Returns null when no category has the given id.
-            var frst = Utils.SyntaxHelper<SUPPLIERCAT>(db, result, new object[] { catID }).FirstOrDefault();
-            return frst;
+            return Utils.SyntaxHelper<SUPPLIERCAT>(db, result, new object[] { catID }).FirstOrDefault();
         }
 
         /**

@@ -217,8 +217,7 @@ namespace AlteRix
                 // A missing APPVERSION table counts as version 0, so every upgrade runs, starting
                 // with the one that creates the table. Any other failure returns -1, and no
                 // upgrades run.
-                string ste = ex.Message;
-                if (ste.IndexOf("The Microsoft Office Access database engine cannot find the input table or query") >= 0)
+                if (ex.Message.IndexOf("The Microsoft Office Access database engine cannot find the input table or query") >= 0)
                 {
                     return 0;
                 }
@@ -254,10 +253,9 @@ namespace AlteRix
             }
             catch (Exception ex)
             {
-                string ste = ex.Message;
                 // A missing table is recreated with a fresh APPOFFLINE row. Any other error is
                 // rethrown with a message for the user.
-                if (ste.IndexOf("The Microsoft Office Access database engine cannot find the input table or query") >= 0)
+                if (ex.Message.IndexOf("The Microsoft Office Access database engine cannot find the input table or query") >= 0)
                 {
                     UpGradeApplicationParameter();
                     return false;
