@@ -284,8 +284,8 @@ namespace AlteRix
 			{
 				if (dataGrid.Columns[e.ColumnIndex].Name == "EditImageColumn")
 				{
-					DataGridViewCell    statusCell 		= (DataGridViewCell)this.dataGrid.Rows[e.RowIndex].Cells["Status"];
-					DataGridViewCell    activeCell  	= (DataGridViewCell)this.dataGrid.Rows[e.RowIndex].Cells["ACTIVE"];
+					DataGridViewCell    statusCell 		= this.dataGrid.Rows[e.RowIndex].Cells["Status"];
+					DataGridViewCell    activeCell  	= this.dataGrid.Rows[e.RowIndex].Cells["ACTIVE"];
 					// Edit is unavailable for complete or inactive rows. The hand cursor and
 					// tooltip are withheld and the cell is made read-only.
 					if (statusCell.Value.ToString().ToUpper() == Utils.StatusComplete.ToUpper() || activeCell.Value.ToString() == "0")
@@ -302,7 +302,7 @@ namespace AlteRix
 				}
                 else if (dataGrid.Columns[e.ColumnIndex].Name == "DeleteImageColumn")
                 {
-                    DataGridViewCell activeCell = (DataGridViewCell)this.dataGrid.Rows[e.RowIndex].Cells["ACTIVE"];
+                    DataGridViewCell activeCell = this.dataGrid.Rows[e.RowIndex].Cells["ACTIVE"];
 
                     // Only active rows, with ACTIVE "1", can be deleted. Other rows get the
                     // read-only treatment with no tooltip.
@@ -334,10 +334,9 @@ namespace AlteRix
             {
                 DataGridViewTextBoxCell statusCell = (DataGridViewTextBoxCell)this.dataGrid.Rows[e.RowIndex].Cells["Status"];
                 string hStatus = statusCell.Value.ToString();
-                DataGridViewCell editActiveCell = (DataGridViewCell)this.dataGrid.Rows[e.RowIndex].Cells["ACTIVE"];
                 // A complete or inactive order is ignored here without a message. CellMouseEnter
                 // also marks its edit cell read-only.
-                if (hStatus.ToUpper() != Utils.StatusComplete && editActiveCell.Value.ToString() != "0")
+                if (hStatus.ToUpper() != Utils.StatusComplete && this.dataGrid.Rows[e.RowIndex].Cells["ACTIVE"].Value.ToString() != "0")
                 {
                     DataGridViewTextBoxCell headerIdCell = (DataGridViewTextBoxCell)this.dataGrid.Rows[e.RowIndex].Cells["IDPaymentHeaderGridTxt"];
                     // The hidden ID column is bound to the header ID and must hold an integer,

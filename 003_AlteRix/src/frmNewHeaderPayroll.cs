@@ -224,8 +224,8 @@ namespace AlteRix
             {
                 if (this.dataGrid.Columns[e.ColumnIndex].Name == "EditImageColumn")
                 {
-                    DataGridViewCell statusCell = (DataGridViewCell)this.dataGrid. Rows[e.RowIndex].Cells["Status"];
-                    DataGridViewCell activeCell = (DataGridViewCell)this.dataGrid.Rows[e.RowIndex].Cells["ACTIVE"];
+                    DataGridViewCell statusCell = this.dataGrid. Rows[e.RowIndex].Cells["Status"];
+                    DataGridViewCell activeCell = this.dataGrid.Rows[e.RowIndex].Cells["ACTIVE"];
                     // The edit icon looks inactive for completed payrolls, compared
                     // case-insensitively, and for rows with ACTIVE "0". Only the cursor, tooltip
                     // and ReadOnly change here; the click is checked again in ManageEditDeleteRow.
@@ -243,7 +243,7 @@ namespace AlteRix
                 }
                 else if (this.dataGrid.Columns[e.ColumnIndex].Name == "DeleteImageColumn")
                 {
-                    DataGridViewCell activeCell = (DataGridViewCell)this.dataGrid.Rows[e.RowIndex].Cells["ACTIVE"];
+                    DataGridViewCell activeCell = this.dataGrid.Rows[e.RowIndex].Cells["ACTIVE"];
                     if (activeCell.Value.ToString() == "1")
                     {
                         this.dataGrid.Cursor = Cursors.Hand;
