@@ -985,16 +985,16 @@ namespace AlteRix
                         this.paymentDetailBindingSource.CancelEdit();
                         if (row.Index > -1)
                         {
+                            AlteRix.DataLayer.PaymentDetailObject removed = (AlteRix.DataLayer.PaymentDetailObject)row.DataBoundItem;
                             // Mono's grid takes a bound row out of the grid only and leaves its
                             // item in the list; Windows removes the item, as the binding source does.
                             this.paymentDetailBindingSource.RemoveAt(row.Index);
+                            // With a category filter active the bound list is a copy of part of
+                            // the store list, so the row leaves the store list too.
+                            this.paymentDetailStoreList.Remove(removed);
                             SetTotalAmount();
                         }
                     }
-                    // After a removal, the store list becomes whatever list is bound. With a
-                    // category filter active, that is the filtered subset.
-                    this.paymentDetailStoreList = (SortableBindingList<AlteRix.DataLayer.PaymentDetailObject>)paymentDetailBindingSource.DataSource;
-
                 }
                 catch{ }
             }

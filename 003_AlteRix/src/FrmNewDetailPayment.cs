@@ -961,13 +961,16 @@ namespace AlteRix
                         this.paymentDetailBindingSource.CancelEdit();
                         if (rowSel.Index > -1)
                         {
+                            PaymentDetailObject removed = (PaymentDetailObject)rowSel.DataBoundItem;
                             // Mono's grid takes a bound row out of the grid only and leaves its
                             // item in the list; Windows removes the item, as the binding source does.
                             this.paymentDetailBindingSource.RemoveAt(rowSel.Index);
+                            // With a category filter active the bound list is a copy of part of
+                            // the store list, so the row leaves the store list too.
+                            paymentDetailStoreList.Remove(removed);
                             SetTotalAmount(); 
                         }
                     }
-                    paymentDetailStoreList = (SortableBindingList<PaymentDetailObject>)this.paymentDetailBindingSource.DataSource;
                 }
                 catch { }                
             }

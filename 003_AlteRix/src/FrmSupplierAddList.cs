@@ -115,7 +115,7 @@ namespace AlteRix
 			this.tlpDetailPayroll.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25.06266F));
 			this.tlpDetailPayroll.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25.06266F));
 			this.tlpDetailPayroll.Controls.Add(this.cancelBtn, 1, 6);
-			this.tlpDetailPayroll.Controls.Add(this.SupCatGroupBox, 4, 1);
+			this.tlpDetailPayroll.Controls.Add(this.SupCatGroupBox, 0, 2);
 			this.tlpDetailPayroll.Controls.Add(this.supplierSelectListLbl, 0, 1);
 			this.tlpDetailPayroll.Controls.Add(this.dataGrid, 0, 4);
 			this.tlpDetailPayroll.Controls.Add(this.addSelectedSuppliersBtn, 2, 6);

@@ -195,18 +195,25 @@ namespace AlteRix.Tests
             ManageSuppliers suppliers = new ManageSuppliers(contracts.getDB());
             suppliers.InsertToDB(new SUPPLIER { FULLNAME = "Power Co", ACCOUNT = "GR1301701250000000098765432", AMOUNT = 150.5, CONTRACT = payments, ACTIVE = 1, SUPPLIERCAT = rent });
             suppliers.InsertToDB(new SUPPLIER { FULLNAME = "Water Co", ACCOUNT = "GR1301701250000000098765432", AMOUNT = 45.2, CONTRACT = payments, ACTIVE = 1, SUPPLIERCAT = rent });
+            SUPPLIERCAT heat = new SUPPLIERCAT { CATNAME = "Heat", ACTIVE = 1 };
+            new ManageSupplierCategory(contracts.getDB()).InsertToDB(heat);
+            suppliers.InsertToDB(new SUPPLIER { FULLNAME = "Gas Co", ACCOUNT = "GR1301701250000000098765432", AMOUNT = 12, CONTRACT = payments, ACTIVE = 1, SUPPLIERCAT = heat });
             contracts.SubmitChanges();
 
             FrmNewDetailPayment form = Open(new FrmNewDetailPayment(payments.ID, payments.CODE, payments.DESCRIPTION, 0, Utils.ActionNew, ""));
             Form parent = form.MdiParent;
             DataGridView grid = (DataGridView)Field(form, "dataGrid");
-            Assert.Equal(new[] { "Rent", "Rent" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["SupplierCategory"].Value));
+            Assert.Equal(new[] { "Heat", "Rent", "Rent" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["SupplierCategory"].Value).OrderBy(c => c));
 
-            grid.Rows[0].Selected = true;
+            // A line removed while the list shows one category leaves the other categories' lines.
+            ComboBox category = (ComboBox)Field(form, "SupCategoryComboBox");
+            category.SelectedValue = rent.ID;
+            grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["FullName"].Value == "Power Co").Selected = true;
             Click(form, "toolStripMinusBtn");
+            category.SelectedValue = 0;
             ((TextBox)Field(form, "paymentDescriptionTxt")).Text = "MAY";
             Click(form, "onlySubmitBtn");
-            Assert.Equal(new[] { "Water Co" }, new ManageDetails().getPaymentDetails(new ManageHeaders().getAllHeaderPayments(payments.ID).Single().ID).Select(d => d.FULLNAME));
+            Assert.Equal(new[] { "Gas Co", "Water Co" }, new ManageDetails().getPaymentDetails(new ManageHeaders().getAllHeaderPayments(payments.ID).Single().ID).Select(d => d.FULLNAME).OrderBy(n => n));
             parent.Close();
         }
 
@@ -238,6 +245,9 @@ namespace AlteRix.Tests
             ManageSuppliers suppliers = new ManageSuppliers(contracts.getDB());
             suppliers.InsertToDB(new SUPPLIER { FULLNAME = "Power Co", ACCOUNT = "GR1301701250000000098765432", AMOUNT = 40, CONTRACT = payments, ACTIVE = 1 });
             suppliers.InsertToDB(new SUPPLIER { FULLNAME = "Water Co", ACCOUNT = "GR7001701230000000012345678", AMOUNT = 25, CONTRACT = payments, ACTIVE = 1 });
+            SUPPLIERCAT heat = new SUPPLIERCAT { CATNAME = "Heat", ACTIVE = 1 };
+            new ManageSupplierCategory(contracts.getDB()).InsertToDB(heat);
+            suppliers.InsertToDB(new SUPPLIER { FULLNAME = "Gas Co", ACCOUNT = "GR7001701230000000012345678", AMOUNT = 12, CONTRACT = payments, ACTIVE = 1, SUPPLIERCAT = heat });
             contracts.SubmitChanges();
 
             FrmNewDetailPaymenXML form = new FrmNewDetailPaymenXML(payments.ID, payments.CODE, payments.DESCRIPTION, 0, Utils.ActionNew, "");
@@ -262,6 +272,14 @@ namespace AlteRix.Tests
             ClosingBoxes(() => Open(form));
             Form parent = form.MdiParent;
             DataGridView grid = (DataGridView)Field(form, "dataGrid");
+            Assert.Equal(3, grid.RowCount);
+
+            // A line removed while the list shows one category leaves the other categories' lines.
+            ComboBox category = (ComboBox)Field(form, "SupCategoryComboBox");
+            category.SelectedValue = heat.ID;
+            grid.Rows[0].Selected = true;
+            Click(form, "toolStripMinusBtn");
+            category.SelectedValue = 0;
             Assert.Equal(2, grid.RowCount);
 
             // The first line, its tick cell being edited, as a click on its row header leaves it.
